@@ -1,0 +1,62 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace DataTransfer.DTO
+{
+  public class AlteracaoDeTaxaDeValorResidualDTO : INotifyPropertyChanged
+  {
+    List<int> idsItens;
+
+    public List<int> IdsItens
+    {
+      get
+      {
+        return this.idsItens;
+      }
+      set
+      {
+        if (object.Equals(this.idsItens, value))
+          return;
+
+        this.idsItens = value;
+
+        this.OnPropertyChanged(FieldNames.IdsItens);
+      }
+    }
+
+    decimal taxa;
+
+    public decimal Taxa
+    {
+      get
+      {
+        return this.taxa;
+      }
+      set
+      {
+        if (decimal.Equals(this.taxa, value))
+          return;
+
+        this.taxa = value;
+
+        this.OnPropertyChanged(FieldNames.Taxa);
+      }
+    }
+
+    [field: NonSerialized]
+    [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
+    public event PropertyChangedEventHandler PropertyChanged;
+
+    [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
+    [DebuggerNonUserCode]
+    protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+    {
+      var handler = this.PropertyChanged;
+      if (handler != null)
+        handler(this, eventArgs);
+    }
+  }
+}

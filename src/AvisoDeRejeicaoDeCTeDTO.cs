@@ -1,0 +1,15 @@
+namespace DataTransfer.DTO
+{
+    [Infra.Perform.AutoRegisterForWcfDataContractApi]
+    [Infra.Perform.AutoImplementsINotifyPropertyChanged]
+    public class AvisoDeRejeicaoDeCTeDTO
+    {
+        /// <summary>
+        /// Carries the rejection reason with the access key and XML file of the rejected CTe.
+        /// </summary>
+        public int IdCTe { get; set; }
+        public string Motivo { get; set; }
+        public string ChaveDeAcesso { get; set; }
+        public string ArquivoXml { get; set; }
+    }
+}

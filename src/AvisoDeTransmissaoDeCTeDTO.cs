@@ -1,0 +1,13 @@
+namespace DataTransfer.DTO
+{
+    [Infra.Perform.AutoRegisterForWcfDataContractApi]
+    [Infra.Perform.AutoImplementsINotifyPropertyChanged]
+    public class AvisoDeTransmissaoDeCTeDTO
+    {
+        /// <summary>
+        /// Sent when the CTe is transmitted; holds just its id and access key.
+        /// </summary>
+        public int IdCTe { get; set; }
+        public string ChaveDeAcesso { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+namespace DataTransfer.DTO
+{
+    /// <summary>
+    /// Each reference property may be null. Nothing here keeps the nested ids consistent with other
+    /// records.
+    /// </summary>
+    public class ItemDeEstoqueIntegracaoDTO
+    {
+        public int IdItem { get; set; }
+        public string Nome { get; set; }
+        public TipoDeEstoqueDTO TipoDeEstoque { get; set; }
+        public UnidadeDeMedidaDTO UnidadeDeMedida { get; set; }
+        public GrupoDeEstoqueDTO GrupoDeEstoque { get; set; }
+        public string Referencia { get; set; }
+        public string ReferenciaAlternativa { get; set; }
+        public string Aplicacao { get; set; }
+
+        /// <summary>
+        /// These nested types are scoped to this class, so they never clash with same-named DTOs
+        /// elsewhere.
+        /// </summary>
+        public class TipoDeEstoqueDTO
+        {
+            public int IdTipoDeEstoque { get; set; }
+            public string Nome { get; set; }
+        }
+
+        public class UnidadeDeMedidaDTO
+        {
+            public int IdUnidadeDeMedida { get; set; }
+            public string Abreviatura { get; set; }
+        }
+
+        public class GrupoDeEstoqueDTO
+        {
+            public int IdGrupo { get; set; }
+            public string Nome { get; set; }
+        }
+    }
+}

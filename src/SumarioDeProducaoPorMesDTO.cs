@@ -1,0 +1,10 @@
+namespace DataTransfer.DTO {
+  /// <summary>
+  /// One production total per year and month.
+  /// </summary>
+  public class SumarioDeProducaoPorMesDTO {
+    public int Ano { get; set; }
+    public int Mes { get; set; }
+    public decimal Quantidade { get; set; }
+  }
+}
