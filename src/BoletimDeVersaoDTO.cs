@@ -9,15 +9,15 @@ namespace DataTransfer.DTO
     public class BoletimDeVersaoDTO : System.ComponentModel.INotifyPropertyChanged
     {
         private System.Int32 id;
-        public System.Int32 Id { get { return id; } set { if (id == value) { return; } id = value; OnPropertyChanged(DataTransfer.Constants.NomesDasPropriedades.Id); } }
+        public System.Int32 Id { get { return id; } set { if (id == value) { return; } id = value; OnPropertyChanged(Constants.NomesDasPropriedades.Id); } }
         private System.String versao;
-        public System.String Versao { get { return versao; } set { if (string.Equals(versao,value,StringComparison.Ordinal)) { return; } versao = value; OnPropertyChanged(DataTransfer.Constants.NomesDasPropriedades.Versao); } }
+        public System.String Versao { get { return versao; } set { if (string.Equals(versao,value,StringComparison.Ordinal)) { return; } versao = value; OnPropertyChanged(Constants.NomesDasPropriedades.Versao); } }
         private System.DateTime data;
     	/// <summary>
     	/// The equality check runs before the kind is forced to UTC, and DateTime equality ignores
     	/// Kind, so a local time with the same ticks as the stored value is dropped silently.
     	/// </summary>
-    	public System.DateTime Data { get { return data; } set { if (System.DateTime.Equals(data,value)) { return; } data = DateTime.SpecifyKind(value, DateTimeKind.Utc); OnPropertyChanged(DataTransfer.Constants.NomesDasPropriedades.Data); } }
+    	public System.DateTime Data { get { return data; } set { if (System.DateTime.Equals(data,value)) { return; } data = DateTime.SpecifyKind(value, DateTimeKind.Utc); OnPropertyChanged(Constants.NomesDasPropriedades.Data); } }
 
         /// <summary>
         /// Keeps subscribers out of binary serialization, so a copy made that way arrives with no

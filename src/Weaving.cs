@@ -1,0 +1,1 @@
+[assembly: PropertyChanged.FilterType(@"^(?!DataTransfer\.DTO\.UnidadeDeMedidaDTO$)")]
