@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using static DataTransfer.DTO.HomeDTO;
 
 namespace DataTransfer.DTO
 {

@@ -22,7 +22,7 @@ namespace DataTransfer.DTO
             public SituacaoTributariaDTO SituacaoTributaria { get; set; }
 
             [DataMember(Name = "B", EmitDefaultValue = false)]
-            public ClasseTributariaDTO ClasseTributaria { get; set; }
+            public ServicoNbsDTO.ClasseTributariaDTO ClasseTributaria { get; set; }
 
             /// <summary>
             /// With EmitDefaultValue = false, a null nullable decimal is left out of the output. A
@@ -99,7 +99,7 @@ namespace DataTransfer.DTO
             public SituacaoTributariaDTO SituacaoTributaria { get; set; }
 
             [DataMember(Name = "E", EmitDefaultValue = false)]
-            public ClasseTributariaDTO ClasseTributaria { get; set; }
+            public ServicoNbsDTO.ClasseTributariaDTO ClasseTributaria { get; set; }
 
             [DataMember(Name = "F", EmitDefaultValue = false)]
             public IbsCbsRegimeGeralDTO IbsCbsRegimeGeral { get; set; }

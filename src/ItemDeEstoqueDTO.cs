@@ -690,10 +690,10 @@ namespace DataTransfer.DTO
             }
         }
 
-        GrupoDeEstoqueDTO _Grupo;
+        NaturezaDeOperacaoDTO.GrupoDeEstoqueDTO _Grupo;
 
         [IgnoreDataMember]
-        public GrupoDeEstoqueDTO Grupo
+        public NaturezaDeOperacaoDTO.GrupoDeEstoqueDTO Grupo
         {
             get { return _Grupo; }
             set

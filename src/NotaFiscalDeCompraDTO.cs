@@ -91,7 +91,7 @@ namespace DataTransfer.DTO
 
         private ClassificacaoContabilDTO classificacaoContabilDoCredito;
 
-        private ConhecimentoDeTransporteDTO conhecimentoDeTransporte;
+        private FretesDeComprasDTO.Item conhecimentoDeTransporte;
 
         private int idTipoDeEntrada;
 
@@ -916,7 +916,7 @@ namespace DataTransfer.DTO
             }
         }
 
-        public ConhecimentoDeTransporteDTO ConhecimentoDeTransporte
+        public FretesDeComprasDTO.Item ConhecimentoDeTransporte
         {
             get
             {

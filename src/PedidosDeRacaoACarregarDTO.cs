@@ -168,7 +168,7 @@ namespace DataTransfer.DTO
       private Decimal quantidade;
       private int idItemDeEstoque;
       private string nomeDoItemDeEstoque;
-      private List<DestinoDeBateladaDeRacaoDTO> bateladasDestinadas;
+      private List<BateladasDeRacaoDTO.DestinoDTO> bateladasDestinadas;
 
       public int Id
       {
@@ -242,7 +242,7 @@ namespace DataTransfer.DTO
       /// Not serialized, and Copia and Clona do not carry it over.
       /// </summary>
       [IgnoreDataMember]
-      public List<DestinoDeBateladaDeRacaoDTO> BateladasDestinadas
+      public List<BateladasDeRacaoDTO.DestinoDTO> BateladasDestinadas
       {
         get
         {

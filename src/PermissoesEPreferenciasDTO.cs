@@ -21,7 +21,7 @@ namespace DataTransfer.DTO
             set;
         }
 
-        public List<ElementoDeInterfaceDTO> ElementosDeInterface
+        public List<PermissoesPorPerfilDTO.ElementoDTO> ElementosDeInterface
         {
             get;
             set;

@@ -8,7 +8,7 @@ namespace DataTransfer.DTO
     /// </summary>
     public class PlanoDeProducaoDeRacoesDTO
     {
-        public List<BateladaDeRacaoDTO> Bateladas { get; set; }
+        public List<BateladasDeRacaoDTO.BateladaDTO> Bateladas { get; set; }
         public List<int> IdsBateladasExcluidas { get; set; }
         public PlanoDeProducaoDeRacoesDTO() { }
     }

@@ -1049,9 +1049,9 @@ namespace DataTransfer.DTO
         /// Only the id and the two origin document numbers are taken. Everything else on the ticket
         /// is left out.
         /// </summary>
-        public DocumentosDeRomaneioDTO ExtraiNumerosDosDocumentos()
+        public RomaneiosDTO.Item ExtraiNumerosDosDocumentos()
         {
-            return new DocumentosDeRomaneioDTO
+            return new RomaneiosDTO.Item
             {
                 Id = Id,
                 NumeroNotaFiscalOrigem = NumeroNotaFiscalOrigem,

@@ -143,9 +143,9 @@ namespace DataTransfer.DTO
 
     public List<Item> Itens { get; set; }
 
-    public ContaAPagarDTO ContaAPagar { get; set; }
+    public ContasAPagarDTO.Item ContaAPagar { get; set; }
 
-    public List<PagamentoDeTituloDTO> Pagamentos { get; set; }
+    public List<PagamentosDeTitulosDTO.Item> Pagamentos { get; set; }
 
 
     public LancamentoContabilDTO ProvisaoContabil { get; set; }
