@@ -1,4 +1,3 @@
-using InfraPersistence;
 using PropertyChanged;
 using System;
 

@@ -1,4 +1,3 @@
-using InfraPersistence;
 using System;
 using System.Runtime.Serialization;
 

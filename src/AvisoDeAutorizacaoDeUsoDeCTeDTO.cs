@@ -5,6 +5,7 @@ namespace DataTransfer.DTO
 {
     [Infra.Perform.AutoRegisterForWcfDataContractApi]
     [Infra.Perform.AutoImplementsINotifyPropertyChanged]
+    [PropertyChanged.AddINotifyPropertyChangedInterface]
     public class AvisoDeAutorizacaoDeUsoDeCTeDTO
     {
         private DateTime dataDeEmissao;

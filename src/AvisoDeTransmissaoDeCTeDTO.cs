@@ -2,6 +2,7 @@ namespace DataTransfer.DTO
 {
     [Infra.Perform.AutoRegisterForWcfDataContractApi]
     [Infra.Perform.AutoImplementsINotifyPropertyChanged]
+    [PropertyChanged.AddINotifyPropertyChangedInterface]
     public class AvisoDeTransmissaoDeCTeDTO
     {
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Infra.TypeExtension;
-using Infra.ValorDoPeriodo;
 using System;
 namespace DataTransfer.DTO
 {

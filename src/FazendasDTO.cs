@@ -1,4 +1,3 @@
-using Infra.Fazenda.Status.ReadOnly;
 using System.ComponentModel;
 
 namespace DataTransfer.DTO

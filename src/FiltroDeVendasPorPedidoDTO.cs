@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Infra.Utils;
 
 namespace DataTransfer.DTO
 {

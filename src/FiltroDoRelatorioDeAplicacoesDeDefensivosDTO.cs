@@ -6,6 +6,7 @@ namespace DataTransfer.DTO
 {
     [AutoRegisterForWcfDataContractApi]
     [AutoImplementsINotifyPropertyChanged]
+    [PropertyChanged.AddINotifyPropertyChangedInterface]
     public class FiltroDoRelatorioDeAplicacoesDeDefensivosDTO
     {
         public IEnumerable<int> IdsEmpresas { get; set; }

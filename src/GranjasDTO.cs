@@ -5,6 +5,7 @@ namespace DataTransfer.DTO
 {
 	[AutoRegisterForWcfDataContractApi]
 	[AutoImplementsINotifyPropertyChanged]
+	[PropertyChanged.AddINotifyPropertyChangedInterface]
 	public class GranjasDTO
 	{
 		/// <summary>

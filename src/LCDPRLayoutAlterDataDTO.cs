@@ -7,6 +7,7 @@ namespace DataTransfer.DTO
 {
 	[AutoRegisterForWcfDataContractApi]
 	[AutoImplementsINotifyPropertyChanged]
+	[PropertyChanged.AddINotifyPropertyChangedInterface]
     public class LCDPRLayoutAlterDataDTO
     {
         public List<Lancamento> Lancamentos { get; set; }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Infra.Dados;
 using DataTransfer.DTO;
 using System.ComponentModel;
 using Infra.TypeExtension;

@@ -1,7 +1,6 @@
 using Constants.VO;
 using System.ComponentModel;
 using Infra;
-using Infra.DTO;
 using System;
 
 namespace DataTransfer.DTO

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Infra.Type;
-using Infra.ValueObject;
 using System;
 using System.ComponentModel;
 using System.Data.SqlTypes;

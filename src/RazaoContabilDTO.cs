@@ -1,6 +1,5 @@
 using Constants;
 using Infra;
-using Infra.Comparer;
 using Infra.Type;
 using Infra.TypeExtension;
 using PropertyChanged;

@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Constants;
-using DataTransfer.Extensions;
 using Infra;
 
 namespace DataTransfer.DTO

@@ -3,12 +3,7 @@
 #pragma warning disable CS0414 // private field assigned but not used
 #pragma warning disable CS0649 // Campo nunca é atribuído a e sempre terá o valor padrão null
 #region Code
-using DataTransfer.Constants;
 using Infra.Constants;
-using Infra.DTOs;
-using Infra.Entidades;
-using Infra.Repositories;
-using Infra.Services;
 using Infra.TypeExtension;
 using System;
 using System.Collections;

@@ -1,4 +1,3 @@
-using Infra.ModelBase;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using DataTransfer.Constants;
 using Infra.TypeExtension;
 using System;
 

@@ -2,7 +2,6 @@ using static Constants.VO.TipoDeCarroceriaVO;
 using static Constants.VO.TipoDeRodadoVO;
 using System;
 using System.ComponentModel;
-using Infra.DTO;
 
 namespace DataTransfer.DTO
 {
