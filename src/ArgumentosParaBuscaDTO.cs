@@ -55,7 +55,7 @@ namespace DataTransfer.DTO
                 {
                     // Any conversion failure, including null or non-numeric text, yields null
                     // rather than an exception.
-                    return Conteudo.ToNullableInt();
+                    return Conteudo.ToNulableInt();
                 }
                 catch (Exception)
                 {
