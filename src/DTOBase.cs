@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using PropertyChanged;
 
 namespace DataTransfer.DTO {
@@ -77,6 +79,23 @@ namespace DataTransfer.DTO {
 			}
 
 			handler(this, eventArgs);
+		}
+
+		protected void OnPropertyChanged(string propertyName) {
+			this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
+		}
+
+		protected void OnPropertyChanged<T>(Expression<Func<T>> expression) {
+			this.OnPropertyChanged(this.getPropertyName(expression));
+		}
+
+		protected void SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null) {
+			if (EqualityComparer<T>.Default.Equals(field, value)) {
+				return;
+			}
+
+			field = value;
+			this.OnPropertyChanged(propertyName);
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using DataTransfer.Base;
 
 namespace DataTransfer.DTO
 {
@@ -95,7 +94,7 @@ namespace DataTransfer.DTO
                 }
 
                 this.grupos = value;
-                this.PropertyChanged(_.Grupos);
+                this.OnPropertyChanged(_.Grupos);
             }
         }
 

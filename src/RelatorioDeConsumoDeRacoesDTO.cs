@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using DataTransfer.Base;
 
 namespace DataTransfer.DTO
 {
@@ -125,7 +124,7 @@ namespace DataTransfer.DTO
                 }
 
                 this.centrosDeCustos = value;
-                this.PropertyChanged(_.CentrosDeCustos);
+                this.OnPropertyChanged(_.CentrosDeCustos);
             }
         }
 
@@ -144,7 +143,7 @@ namespace DataTransfer.DTO
                 }
 
                 this.colunas = value;
-                this.PropertyChanged(_.Colunas);
+                this.OnPropertyChanged(_.Colunas);
             }
         }
 
@@ -163,7 +162,7 @@ namespace DataTransfer.DTO
                 }
 
                 this.grupos = value;
-                this.PropertyChanged(_.Grupos);
+                this.OnPropertyChanged(_.Grupos);
             }
         }
 
