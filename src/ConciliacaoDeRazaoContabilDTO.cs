@@ -10,6 +10,8 @@ namespace DataTransfer.DTO
     /// </summary>
     public class ConciliacaoDeRazaoContabilDTO : INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public int IdContaContabil { get; set; }
         public List<PartidaDTO> Partidas { get; set; }
 

@@ -5,6 +5,8 @@ namespace DataTransfer.DTO
 {
     public class EtapaDeProducaoDTO: INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public int Id { get; set; }
         /// <summary>
         /// TimeStamp is a byte array, so equality checks must compare contents, not references.

@@ -7,6 +7,8 @@ namespace DataTransfer.DTO
 {
     public class EventoCTASmartDTO : INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public int Id { get; set; }
 
         private DateTime dataEHora;

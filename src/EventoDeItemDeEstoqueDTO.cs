@@ -5,7 +5,7 @@ namespace DataTransfer.DTO
     /// <summary>
     /// Fires only when ItemDeEstoque is replaced, not when its members change.
     /// </summary>
-    [ImplementPropertyChanged]
+    [AddINotifyPropertyChangedInterface]
     public class EventoDeItemDeEstoqueDTO
     {
         public int IdProcesso { get; set; }

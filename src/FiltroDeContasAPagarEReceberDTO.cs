@@ -10,6 +10,8 @@ namespace DataTransfer.DTO
     /// </summary>
     public class FiltroDeContasAPagarEReceberDTO : INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public BasicPeriodoDTO Periodo { get; set; }
         public IEnumerable<int> IdsEmpresas { get; set; }
         public IEnumerable<int> IdsFornecedores { get; set; }

@@ -9,12 +9,14 @@ using System.Runtime.Serialization;
 namespace DataTransfer.DTO
 {
     /// <summary>
-    /// Invoice DTO. It declares INotifyPropertyChanged without an event or raise calls, so the
+    /// Invoice DTO. It declares INotifyPropertyChanged and its event without raise calls, so the
     /// PropertyChanged.Fody weaver supplies the notifications on every auto-property setter. The
     /// nested Item, Receita, Imposto and Reembolso types rely on the same weaving.
     /// </summary>
     public class NotaFiscalDeServicosDTO : INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
         /// <summary>
         /// These date fields are only written through the public setters, so every stored value has
         /// passed through ToUtc. Assigning the field directly would skip that step.
@@ -324,6 +326,8 @@ namespace DataTransfer.DTO
 
         public class Item : INotifyPropertyChanged
         {
+            public event PropertyChangedEventHandler PropertyChanged;
+
             public int Id { get; set; }
 
             public byte[] TimeStamp { get; set; }
@@ -357,6 +361,8 @@ namespace DataTransfer.DTO
 
         public class Receita : INotifyPropertyChanged
         {
+            public event PropertyChangedEventHandler PropertyChanged;
+
             public int Id { get; set; }
 
             public int IdNota { get; set; }
@@ -380,6 +386,8 @@ namespace DataTransfer.DTO
 
         public class Imposto : INotifyPropertyChanged
         {
+            public event PropertyChangedEventHandler PropertyChanged;
+
             public int Id { get; set; }
 
             public byte[] TimeStamp { get; set; }
@@ -476,6 +484,8 @@ namespace DataTransfer.DTO
         [DataContract]
         public class Reembolso : INotifyPropertyChanged
         {
+            public event PropertyChangedEventHandler PropertyChanged;
+
             private DateTime? dataDeEmissaoDoDocumento;
 
             private DateTime? dataDeCompetenciaDoDocumento;

@@ -7,7 +7,7 @@ namespace DataTransfer.DTO
     /// Fody weaves change notification into every setter of this outer class, so bound views
     /// refresh when a setting is edited.
     /// </summary>
-    [ImplementPropertyChanged]
+    [AddINotifyPropertyChangedInterface]
     public class ParametrosDeIntegracaoCTASmartDTO
     {
         public bool IsIntegracaoAtiva { get; set; }

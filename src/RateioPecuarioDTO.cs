@@ -9,7 +9,7 @@ namespace DataTransfer.DTO
     /// Fody injects change notification into setters here too, including the hand-written
     /// DataReferencia setter.
     /// </summary>
-    [ImplementPropertyChanged]
+    [AddINotifyPropertyChangedInterface]
     public class RateioPecuarioDTO
     {
         public int IdAnoAgricola { get; set; }
