@@ -270,5 +270,7 @@ namespace DataTransfer.DTO
 			if (mensagens.Length > 0)
 				throw new Exception(mensagens.ToString());
 		}
+
+		protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
 	}
 }

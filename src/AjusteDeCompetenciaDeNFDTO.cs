@@ -132,5 +132,7 @@ namespace DataTransfer.DTO {
             }
             if (erros.Length > 0) throw new Exception(erros.ToString());
         }
+
+        protected void Notifica(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -413,6 +413,8 @@ namespace DataTransfer.DTO
                 }
             }
             string anoFormatado;
+
+            protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
 
         /// <summary>
@@ -591,5 +593,7 @@ namespace DataTransfer.DTO
             // agree for each IdTalhao across all analyses.
             Talhoes = talhoes.ToDictionary(e => e.Id);
         }
+
+        protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -122,6 +122,10 @@ namespace DataTransfer.DTO {
 					OnPropriedadeAlterada(ChavesDePropriedadesDTO.Valor);
 				}
 			}
+
+			protected void OnPropriedadeAlterada(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
 		}
+
+		protected void OnPropriedadeAlterada(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
 	}
 }

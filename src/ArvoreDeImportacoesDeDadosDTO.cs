@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace DataTransfer.DTO
 {
@@ -37,6 +38,13 @@ namespace DataTransfer.DTO
         { 
             get { return _tipos; } 
             set { SetField(ref _tipos, value); } 
+        }
+
+        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            OnPropertyChanged(propertyName);
         }
     }
 }

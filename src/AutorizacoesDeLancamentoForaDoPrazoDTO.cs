@@ -128,5 +128,7 @@ namespace DataTransfer.DTO
                 Nome = nome;
             }
         }
+
+        protected void DisparaPropriedadeMudou(string propertyName) => OnPropertyChanged(propertyName);
     }
 }

@@ -44,5 +44,7 @@ namespace DataTransfer.DTO
                 onChanged(ks.Nome);
             }
         }
+
+        protected void onChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

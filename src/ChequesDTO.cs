@@ -166,6 +166,10 @@ namespace DataTransfer.DTO
                     RaisePropertyChanged(EntityProperties.IdContaCorrente);
                 }
             }
+
+            protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

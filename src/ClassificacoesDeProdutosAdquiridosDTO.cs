@@ -252,6 +252,8 @@ namespace DataTransfer.DTO
             System.Collections.Generic.IEnumerable<Tabela> tabelas = System.Linq.Enumerable.Select(System.Linq.Enumerable.GroupBy(this.Itens, item => new { item.IdTabela, item.NomeDaTabela }), grupo => new Tabela { Id = grupo.Key.IdTabela, Nome = grupo.Key.NomeDaTabela });
             this.Tabelas = System.Linq.Enumerable.ToDictionary(tabelas, i => i.Id);
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 
 }

@@ -99,5 +99,7 @@ namespace DataTransfer.DTO {
 		public decimal Diferenca {
 			get { return SaldoFinanceiro - SaldoContabil; }
 		}
+
+		protected void OnChanged(string propertyName) => OnPropertyChanged(propertyName);
 	}
 }

@@ -184,6 +184,10 @@ namespace DataTransfer.DTO {
 					OnChanged("IdAdiantamento");
 				}
 			}
+
+			protected void OnChanged(string propertyName) => OnPropertyChanged(propertyName);
 		}
+
+		protected void OnChanged(string propertyName) => OnPropertyChanged(propertyName);
 	}
 }

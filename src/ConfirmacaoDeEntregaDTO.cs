@@ -384,5 +384,7 @@ namespace DataTransfer.DTO
 				PropertyChanged?.Invoke(this, eventArgs);
 			}
 		}
+
+		protected void NotificarAlteracoesDePropriedade(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
 	}
 }

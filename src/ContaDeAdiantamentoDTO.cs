@@ -193,6 +193,8 @@ namespace DataTransfer.DTO
                     return "ATIVA";
             }
         }
+
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 
 }

@@ -203,5 +203,7 @@ namespace DataTransfer.DTO {
             destino.Telefone = origem.Telefone;
             destino.TimeStamp = origem.TimeStamp;
         }
+
+        protected void Notifica(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

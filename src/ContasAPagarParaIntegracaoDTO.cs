@@ -88,5 +88,7 @@ namespace DataTransfer.DTO
             /// </summary>
             public Decimal SaldoAIntegrar => Valor - ValorIntegrado;
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -669,6 +669,10 @@
                         notifyPropertyChanged(PropertyNames.CnpjDoFornecedor);
                     }
                 }
+
+                protected void notifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
             }
+
+            protected void notifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
     }

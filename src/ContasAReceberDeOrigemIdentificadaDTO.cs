@@ -150,6 +150,10 @@
                         notifyPropertyChanged(PropertyNames.SaldoPrincipalAReceber);
                     }
                 }
+
+                protected void notifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
             }
+
+            protected void notifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
     }

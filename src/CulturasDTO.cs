@@ -350,6 +350,10 @@ namespace DataTransfer.DTO {
                     self.RaisePropertyChanged(PropertyNames.PesoEspecifico);
                 }
             }
+
+            protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

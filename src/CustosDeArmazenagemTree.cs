@@ -54,5 +54,7 @@ namespace DataTransfer.DTO {
                 return x;
             }
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -35,5 +35,7 @@ namespace DataTransfer.DTO
         /// change event.
         /// </summary>
         public List<ChequeAEmitirDTO> ChequesAEmitir { get => chequesAEmitir; set { if (Object.Equals(chequesAEmitir, value)) return; chequesAEmitir = value; DispararAEventoDeMudanaDePropriedade(ks.ChequesAEmitir); } }
+
+        protected void DispararAEventoDeMudanaDePropriedade(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

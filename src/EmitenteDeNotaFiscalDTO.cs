@@ -59,5 +59,7 @@ namespace DataTransfer.DTO
 
         private string inscricaoMunicipal;
         public string InscricaoMunicipal { get => inscricaoMunicipal; set { if (string.Equals(inscricaoMunicipal, value, StringComparison.Ordinal)) return; inscricaoMunicipal = value; DispararAEventoDeMudanaDePropriedade(ks.InscricaoMunicipal); } }
+
+        protected void DispararAEventoDeMudanaDePropriedade(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

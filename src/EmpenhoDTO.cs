@@ -197,5 +197,7 @@ namespace DataTransfer.DTO
             // Same rule for services: 8000.00 committed and 8000.00 ordered leaves 0.00.
             get { return ValorServicos - ValorOrdensServicos;  }
         }
+
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

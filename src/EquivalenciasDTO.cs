@@ -109,6 +109,10 @@ namespace DataTransfer.DTO
                     return false;
                 }
             }
+
+            protected void DispararAEventoDeMudanaDePropriedade(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
+
+        protected void DispararAEventoDeMudanaDePropriedade(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

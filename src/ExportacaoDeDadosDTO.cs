@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 
 namespace DataTransfer.DTO
@@ -107,6 +108,13 @@ namespace DataTransfer.DTO
         { 
             get { return _itens; } 
             set { SetField(ref _itens, value); } 
+        }
+
+        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            OnPropertyChanged(propertyName);
         }
     }
 }

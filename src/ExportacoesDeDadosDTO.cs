@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace DataTransfer.DTO
 {
@@ -26,6 +27,13 @@ namespace DataTransfer.DTO
         { 
             get { return _exportacoes; } 
             set { SetField(ref _exportacoes, value); } 
+        }
+
+        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            OnPropertyChanged(propertyName);
         }
     }
 }

@@ -110,5 +110,6 @@ namespace DataTransfer.DTO
             }
         }
 
+        protected void LogPro(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

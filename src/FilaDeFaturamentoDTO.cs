@@ -1834,6 +1834,8 @@ namespace DataTransfer.DTO
 
             public decimal ValorTotalBrutoNFs => ValorNFPecas + ValorNFServicos;
             public decimal ValorTotalLiquidoNFs => ValorTotalBrutoNFs - ValorRetencoes;
+
+            protected void ofp(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
     }
 

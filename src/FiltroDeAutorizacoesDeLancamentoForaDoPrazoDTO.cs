@@ -122,5 +122,7 @@ namespace DataTransfer.DTO
             Copia(this, filtro);
             return filtro;
         }
+
+        protected void DisparaPropriedadeMudou(string propertyName) => OnPropertyChanged(propertyName);
     }
 }

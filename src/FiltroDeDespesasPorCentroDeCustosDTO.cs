@@ -57,5 +57,7 @@ namespace DataTransfer.DTO {
                 this.NotifyPropertyChanged(ks.IncluirRateios);
             }
         }
+
+        protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -79,5 +79,7 @@ namespace DataTransfer.DTO
             Copia(this, retorno);
             return retorno;
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

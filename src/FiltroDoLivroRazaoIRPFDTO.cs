@@ -114,5 +114,7 @@ namespace DataTransfer.DTO
             FiltroDoLivroRazaoIRPFDTO.Copia(this, clone);
             return clone;
         }
+
+        protected void IndicarModificado(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

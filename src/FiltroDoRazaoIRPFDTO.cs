@@ -119,5 +119,6 @@ namespace DataTransfer.DTO
 
         
 
+        protected void IndicarModificado(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

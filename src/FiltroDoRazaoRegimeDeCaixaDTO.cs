@@ -208,5 +208,7 @@ namespace DataTransfer.DTO
                     .IncluirLancamentosSemUnidadeDefinida);
             }
         }
+
+        protected void NotificaMudanca(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

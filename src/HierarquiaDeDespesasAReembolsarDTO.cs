@@ -35,5 +35,7 @@ namespace DataTransfer.DTO
                 this.RaisePropertyChanged(NomeDaPropriedade.Empresas);
             }
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

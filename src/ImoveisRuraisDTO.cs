@@ -168,5 +168,7 @@ namespace DataTransfer.DTO
             // IdMunicipio but differ in any of the other three fields.
             Municipios = municipios.ToDictionary(i => i.Id);
         }
+
+        protected void onChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

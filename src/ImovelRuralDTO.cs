@@ -455,6 +455,8 @@ namespace DataTransfer.DTO
                 Copia(this, clone);
                 return clone;
             }
+
+            protected void onChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
 
         /// <summary>
@@ -590,6 +592,10 @@ namespace DataTransfer.DTO
                 Copia(this, clone);
                 return clone;
             }
+
+            protected void onChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
+
+        protected void onChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace DataTransfer.DTO
 {
@@ -30,6 +31,13 @@ namespace DataTransfer.DTO
         { 
             get { return _importacoes; } 
             set { SetField(ref _importacoes, value); } 
+        }
+
+        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            OnPropertyChanged(propertyName);
         }
     }
 }

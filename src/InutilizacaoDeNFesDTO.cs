@@ -172,5 +172,7 @@ namespace DataTransfer.DTO {
                 this.NotifyPropertyChanged(ks.NumeroDaInscricaoEstadual);
             }
         }
+
+        protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -574,5 +574,7 @@ namespace DataTransfer.DTO
             [DataMember(Name = "B", EmitDefaultValue = false)]
             public string Nome { get; set; }
         }
+
+        protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -220,5 +220,7 @@ namespace DataTransfer.DTO
                 PropertyChanged?.Invoke(this, eventArgs);
             }
         }
+
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

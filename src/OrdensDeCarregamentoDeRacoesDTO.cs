@@ -185,5 +185,6 @@ namespace DataTransfer.DTO
             Motoristas = codigosENomesMotoristas.ToDictionary(c => c.Hash);
         }
 
+        protected void RaisePropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> expression) => OnPropertyChanged(expression);
     }
 }

@@ -689,8 +689,12 @@ namespace DataTransfer.DTO
                 if (message.Length > 0)
                     throw new Exception(message.ToString());
             }
+
+            protected void AlteraCampo(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
         #endregion
+
+        protected void AlteraCampo(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
     #endregion
 }

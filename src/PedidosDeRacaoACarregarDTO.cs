@@ -160,6 +160,8 @@ namespace DataTransfer.DTO
           batchesOfFeedDtoPedido.NotifyPropertyChanged(ks.NomeDaGranja);
         }
       }
+
+      protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 
     public class Item : DTOBase
@@ -280,6 +282,10 @@ namespace DataTransfer.DTO
         PedidosDeRacaoACarregarDTO.Item.Copia(this, destino);
         return destino;
       }
+
+      protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
+
+    protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
   }
 }

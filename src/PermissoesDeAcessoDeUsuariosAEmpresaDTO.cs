@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace DataTransfer.DTO
 {
@@ -44,6 +45,13 @@ namespace DataTransfer.DTO
                 get { return _nome; }
                 set { SetField(ref _nome, value); }
             }
+
+            protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+            {
+                if (EqualityComparer<T>.Default.Equals(field, value)) return;
+                field = value;
+                OnPropertyChanged(propertyName);
+            }
         }
         
         public int IdEmpresa
@@ -59,6 +67,13 @@ namespace DataTransfer.DTO
         {
             get { return _usuarios; }
             set { SetField(ref _usuarios, value); }
+        }
+
+        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            OnPropertyChanged(propertyName);
         }
     }
 }

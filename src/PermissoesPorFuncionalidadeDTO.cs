@@ -105,5 +105,7 @@ namespace DataTransfer.DTO
             public DateTime DataEHora { get; set; }
             public String NomeDoUsuario { get; set; }
         }
+
+        protected void SendPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

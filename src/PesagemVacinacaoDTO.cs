@@ -524,6 +524,8 @@ namespace DataTransfer.DTO
                     this.Modificado(ks.AbreviaturaUnidade);
                 }
             }
+
+            protected void Modificado(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
 
         /// <summary>
@@ -761,6 +763,8 @@ namespace DataTransfer.DTO
                     this.Modificado(ks.MensagemDeValidacao);
                 }
             }
+
+            protected void Modificado(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
 
         /// <summary>
@@ -879,6 +883,10 @@ namespace DataTransfer.DTO
                     this.Modificado(ks.Quantidade);
                 }
             }
+
+            protected void Modificado(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
+
+        protected void Modificado(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

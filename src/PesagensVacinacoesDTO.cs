@@ -187,5 +187,7 @@ namespace DataTransfer.DTO
 
             public string Nome { get; set; }
         }
+
+        protected void Modificado(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

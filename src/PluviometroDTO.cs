@@ -111,5 +111,7 @@ namespace DataTransfer.DTO
             if (stringBuilder.Length > 0)
                 throw new System.Exception(stringBuilder.ToString());
         }
+
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

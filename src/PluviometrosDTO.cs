@@ -50,6 +50,9 @@ namespace DataTransfer.DTO
             [DataMember(Name = "1", EmitDefaultValue = false)]
             public Int32? NomeDaFazendaKey { get => nomeDaFazendaKey; set { if (Nullable.Equals(nomeDaFazendaKey, value)) { return; } nomeDaFazendaKey = value; this.SendPropertyChanged(Ks.NomeDaFazendaKey); } }
 
+            protected void SendPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
+
+        protected void SendPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -26,5 +26,7 @@ namespace DataTransfer.DTO
         public String NomeDaVariavel { get => nomeDaVariavel; set { if (String.Equals(nomeDaVariavel, value, StringComparison.Ordinal)) { return; } nomeDaVariavel = value; this.SendPropertyChanged(Ks.NomeDaVariavel); } }
         [DataMember(Name = "D")]
         public String ValorDaVariavel { get => valorDaVariavel; set { if (String.Equals(valorDaVariavel, value, StringComparison.Ordinal)) { return; } valorDaVariavel = value; this.SendPropertyChanged(Ks.ValorDaVariavel); } }
+
+        protected void SendPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

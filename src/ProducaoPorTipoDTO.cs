@@ -61,5 +61,7 @@ namespace DataTransfer.DTO
                 this.RaisePropertyChanged(NomeDaPropriedade.Itens);
             }
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

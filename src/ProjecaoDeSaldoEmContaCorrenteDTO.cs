@@ -29,5 +29,7 @@ namespace DataTransfer.DTO
         /// Example: balance 1000 and future movement -250 give 750.
         /// </summary>
         public decimal ValorDoSaldoProjetado => ValorDoSaldoAtual + ValorDaMovimentacaoFutura;
+
+        protected void SendPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -276,6 +276,10 @@ namespace DataTransfer.DTO
           destino.NotifyPropertyChanged(ks.Percentagem);
         }
       }
+
+      protected void NotifyPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
+
+    protected void NotifyPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
   }
 }

@@ -488,5 +488,7 @@ namespace DataTransfer.DTO
                 }
             }
         }
+
+        protected void RaiseOnPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -357,5 +357,7 @@ namespace DataTransfer.DTO
                 }
             }
         }
+
+        protected void RaiseOnPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

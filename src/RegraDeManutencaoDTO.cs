@@ -427,6 +427,8 @@ namespace DataTransfer.DTO
                 RaisePropertyChanged(ks.UltimaLeituraDeHorimetroOdometro);
             }
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 
     #endregion

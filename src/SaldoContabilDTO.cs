@@ -110,5 +110,7 @@ namespace DataTransfer.DTO
                 this.RaisePropertyChanged(NomeDaPropriedade.AnoDeBalanco);
             }
         }
+
+        protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -69,6 +69,8 @@ namespace DataTransfer.DTO
                 NotifyPropertyChanged( ks.ValorCredito );
             }
         }
+
+        protected void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 
     public class SaldosIniciaisIRPFContainerDTO {

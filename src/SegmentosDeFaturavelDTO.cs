@@ -260,6 +260,10 @@ namespace DataTransfer.DTO
                     return this.ValorMateriais + this.ValorServicos;
                 }
             }
+
+            protected void Update(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         }
+
+        protected void Update(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

@@ -58,5 +58,7 @@ namespace DataTransfer.DTO
         }
 
         #endregion
+
+        protected void RaisePropertyChanged(string propertyName) => OnPropertyChanged(propertyName);
     }
 }

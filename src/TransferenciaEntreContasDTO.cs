@@ -67,5 +67,7 @@ namespace DataTransfer.DTO
 
 			public string Situacao { get; set; }
 		}
+
+		protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
 	}
 }

@@ -50,6 +50,8 @@ namespace DataTransfer.DTO
 			public Node(string text, object data) { Nodes = new List<Node>(); Text = text; Data = data; }
 
 			public Node(string text) { Nodes = new List<Node>(); Text = text; }
+
+			protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
 		}
 	}
 }

@@ -143,5 +143,7 @@ namespace DataTransfer.DTO
 		public decimal ValorServicos { get => valorServicos; set { if (decimal.Equals(valorServicos,value)) return; valorServicos = value; ofp(ks.ValorServicos); } }
 
 		public decimal ValorTotal { get => valorTotal; set { if (decimal.Equals(valorTotal,value)) return; valorTotal = value; ofp(ks.ValorTotal); } }
+
+		protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
 	}
 }
