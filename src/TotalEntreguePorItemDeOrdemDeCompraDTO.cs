@@ -57,5 +57,7 @@ namespace DataTransfer.DTO
         }
 
         #endregion
+
+        protected void RaisePropertyChanged(string propertyName) => OnPropertyChanged(propertyName);
     }
 }
