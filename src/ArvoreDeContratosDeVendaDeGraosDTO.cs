@@ -50,12 +50,5 @@ namespace DataTransfer.DTO
             get { return _anosAgricolas; } 
             set { SetField(ref _anosAgricolas, value); } 
         }
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(propertyName);
-        }
     }
 }

@@ -39,12 +39,5 @@ namespace DataTransfer.DTO
             get { return _tipos; } 
             set { SetField(ref _tipos, value); } 
         }
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(propertyName);
-        }
     }
 }

@@ -97,5 +97,7 @@ namespace DataTransfer.DTO {
 			field = value;
 			this.OnPropertyChanged(propertyName);
 		}
+
+		protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null) => this.SetProperty(ref field, value, propertyName);
 	}
 }

@@ -109,12 +109,5 @@ namespace DataTransfer.DTO
             get { return _itens; } 
             set { SetField(ref _itens, value); } 
         }
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(propertyName);
-        }
     }
 }

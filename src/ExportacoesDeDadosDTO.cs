@@ -28,12 +28,5 @@ namespace DataTransfer.DTO
             get { return _exportacoes; } 
             set { SetField(ref _exportacoes, value); } 
         }
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(propertyName);
-        }
     }
 }

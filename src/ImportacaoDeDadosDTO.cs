@@ -134,12 +134,5 @@ namespace DataTransfer.DTO
             get { return _erros; } 
             set { SetField(ref _erros, value); } 
         }
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(propertyName);
-        }
     }
 }

@@ -32,12 +32,5 @@ namespace DataTransfer.DTO
             get { return _importacoes; } 
             set { SetField(ref _importacoes, value); } 
         }
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(propertyName);
-        }
     }
 }

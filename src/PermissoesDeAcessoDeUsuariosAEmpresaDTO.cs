@@ -45,13 +45,6 @@ namespace DataTransfer.DTO
                 get { return _nome; }
                 set { SetField(ref _nome, value); }
             }
-
-            protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-            {
-                if (EqualityComparer<T>.Default.Equals(field, value)) return;
-                field = value;
-                OnPropertyChanged(propertyName);
-            }
         }
         
         public int IdEmpresa
@@ -67,13 +60,6 @@ namespace DataTransfer.DTO
         {
             get { return _usuarios; }
             set { SetField(ref _usuarios, value); }
-        }
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(propertyName);
         }
     }
 }
