@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Constants;
+using VO = Constants.VO;
 
 namespace DataTransfer.DTO
 {
