@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using Infra;
-using Infra.Type;
 using Infra.TypeExtension;
 
 namespace DataTransfer.DTO

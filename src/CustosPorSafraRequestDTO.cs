@@ -1,4 +1,3 @@
-using Infra.Type;
 
 namespace DataTransfer.DTO
 {

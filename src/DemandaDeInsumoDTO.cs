@@ -1,5 +1,4 @@
 using PropertyChanged;
-using Constantes.ACBr.Constants;
 
 namespace DataTransfer.DTO
 {

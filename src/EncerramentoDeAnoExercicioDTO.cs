@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
-using Ixtaren.Constants;
 
 namespace DataTransfer.DTO
 {

@@ -1,4 +1,3 @@
-using Constants.Enumeradores;
 using Infra.TypeExtension;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Constants.Fields;
 using Infra.TypeExtension;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 #pragma warning disable 168
-using Infra.Constants;
 
 // ReSharper disable once CheckNamespace
 namespace DataTransfer.DTO

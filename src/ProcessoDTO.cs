@@ -4,7 +4,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Infra.Constants;
 using Infra.TypeExtension;
 
 // ReSharper disable once CheckNamespace

@@ -4,7 +4,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 #pragma warning disable 168
-using Infra.Constants;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics.CodeAnalysis;

@@ -1,7 +1,6 @@
 using Constants;
 using Infra;
 using Infra.Comparer;
-using Infra.Type;
 using Infra.TypeExtension;
 using PropertyChanged;
 using System;

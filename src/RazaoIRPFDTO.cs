@@ -1,4 +1,3 @@
-using Infra.Type;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

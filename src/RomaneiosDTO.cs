@@ -4,7 +4,6 @@
 #pragma warning disable CS0649 // Campo nunca é atribuído a e sempre terá o valor padrão null
 #region Code
 using DataTransfer.Constants;
-using Infra.Constants;
 using Infra.DTOs;
 using Infra.Entidades;
 using Infra.Repositories;

@@ -488,6 +488,7 @@ namespace Constants
 		public static readonly PropertyChangedEventArgs IdVendedor = new PropertyChangedEventArgs(nameof(IdVendedor));
 		public static readonly PropertyChangedEventArgs IdWorkflow = new PropertyChangedEventArgs(nameof(IdWorkflow));
 		public static readonly PropertyChangedEventArgs Identificadores = new PropertyChangedEventArgs(nameof(Identificadores));
+		public static readonly PropertyChangedEventArgs IdsAnosAgricolas = new PropertyChangedEventArgs(nameof(IdsAnosAgricolas));
 		public static readonly PropertyChangedEventArgs IdsCentrosDeCustos = new PropertyChangedEventArgs(nameof(IdsCentrosDeCustos));
 		public static readonly PropertyChangedEventArgs IdsCentrosDeCustosDeDestino = new PropertyChangedEventArgs(nameof(IdsCentrosDeCustosDeDestino));
 		public static readonly PropertyChangedEventArgs IdsContas = new PropertyChangedEventArgs(nameof(IdsContas));
@@ -504,9 +505,12 @@ namespace Constants
 		public static readonly PropertyChangedEventArgs IdsOrdens = new PropertyChangedEventArgs(nameof(IdsOrdens));
 		public static readonly PropertyChangedEventArgs IdsPermissoes = new PropertyChangedEventArgs(nameof(IdsPermissoes));
 		public static readonly PropertyChangedEventArgs IdsUnidadesDeNegocio = new PropertyChangedEventArgs(nameof(IdsUnidadesDeNegocio));
+		public static readonly PropertyChangedEventArgs IdsUnidadesDeNegocios = new PropertyChangedEventArgs(nameof(IdsUnidadesDeNegocios));
+		public static readonly PropertyChangedEventArgs IdsUnidadesMae = new PropertyChangedEventArgs(nameof(IdsUnidadesMae));
 		public static readonly PropertyChangedEventArgs IdsUsuariosAutorizados = new PropertyChangedEventArgs(nameof(IdsUsuariosAutorizados));
 		public static readonly PropertyChangedEventArgs ImoveisRurais = new PropertyChangedEventArgs(nameof(ImoveisRurais));
 		public static readonly PropertyChangedEventArgs Impurezas = new PropertyChangedEventArgs(nameof(Impurezas));
+		public static readonly PropertyChangedEventArgs IncluirLancamentosSemUnidadeDefinida = new PropertyChangedEventArgs(nameof(IncluirLancamentosSemUnidadeDefinida));
 		public static readonly PropertyChangedEventArgs IncluirRateios = new PropertyChangedEventArgs(nameof(IncluirRateios));
 		public static readonly PropertyChangedEventArgs IncluirTermosDeAberturaEEncerramento = new PropertyChangedEventArgs(nameof(IncluirTermosDeAberturaEEncerramento));
 		public static readonly PropertyChangedEventArgs InclusaoEfetivaKgTotal = new PropertyChangedEventArgs(nameof(InclusaoEfetivaKgTotal));
