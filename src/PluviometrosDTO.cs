@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Constants.VO;
-using Constants.Ks;
 
 namespace DataTransfer.DTO
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Constants.Ks;
 
 namespace DataTransfer.DTO
 {

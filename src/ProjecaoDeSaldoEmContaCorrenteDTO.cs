@@ -1,5 +1,4 @@
 using System;
-using Constants.Ks;
 
 namespace DataTransfer.DTO
 {

@@ -3,7 +3,6 @@
 #pragma warning disable CS0414 // private field assigned but not used
 #pragma warning disable CS0649 // Campo nunca é atribuído a e sempre terá o valor padrão null
 #region Code
-using Infra.Constants;
 using Infra.TypeExtension;
 using System;
 using System.Collections;
