@@ -1,10 +1,5 @@
 using Constants;
 using Infra;
-<<<<<<< HEAD
-using Infra.Type;
-=======
-using Infra.Comparer;
->>>>>>> h3
 using Infra.TypeExtension;
 using PropertyChanged;
 using System;
