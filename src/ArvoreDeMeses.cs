@@ -6,6 +6,8 @@ namespace DataTransfer.DTO
     [DataContract(Name = "DC130")]
     public class ArvoreDeMeses : DTOBase
     {
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         /// <summary>
         /// Keyed by year; each TAno keys its months by month number.
         /// </summary>

@@ -111,6 +111,7 @@ namespace DataTransfer.DTO
 				return clone;
 			}
 		}
+		[DoNotNotify]
 		DateTime data { get; set; }
 		public int Id { get; set; }
 		public byte[] TimeStamp { get; set; }

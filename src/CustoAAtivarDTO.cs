@@ -6,6 +6,8 @@ namespace DataTransfer.DTO
     /// </summary>
     public class CustoAAtivarDTO : DTOBase
     {
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         private int idEmpresa;
 
         private int idContaContabil;

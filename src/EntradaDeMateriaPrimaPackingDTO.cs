@@ -8,6 +8,7 @@ namespace DataTransfer.DTO
 	[AddINotifyPropertyChangedInterface]
 	public class EntradaDeMateriaPrimaPackingDTO
 	{
+		[DoNotNotify]
 		DateTime dataDeLancamento { get; set; }
 		public int Id { get; set; }
 		public byte[] TimeStamp { get; set; }

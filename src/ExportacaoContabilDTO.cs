@@ -24,7 +24,7 @@ namespace DataTransfer.DTO
             {
                 if (_Id == value) return;
                 _Id = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.Id));
+                INotifyPropertyChanged_PropertyChanged(ks.Id);
             }
         }
 
@@ -36,7 +36,7 @@ namespace DataTransfer.DTO
             {
                 if (_IdEmpresa == value) return;
                 _IdEmpresa = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.IdEmpresa));
+                INotifyPropertyChanged_PropertyChanged(ks.IdEmpresa);
             }
         }
 
@@ -53,7 +53,7 @@ namespace DataTransfer.DTO
                 // Dates are stored converted to UTC, so reading the property back can return a
                 // different value than the one assigned.
                 dataDeRealizacao = value.ToUtc();
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.DataDeRealizacao));
+                INotifyPropertyChanged_PropertyChanged(ks.DataDeRealizacao);
             }
         }
 
@@ -65,7 +65,7 @@ namespace DataTransfer.DTO
             {
                 if (dataInicial == value) return;
                 dataInicial = value.ToUtc();
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.DataInicial));
+                INotifyPropertyChanged_PropertyChanged(ks.DataInicial);
             }
         }
 
@@ -77,7 +77,7 @@ namespace DataTransfer.DTO
             {
                 if (dataFinal == value) return;
                 dataFinal = value.ToUtc();
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.DataFinal));
+                INotifyPropertyChanged_PropertyChanged(ks.DataFinal);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DataTransfer.DTO
             {
                 if (_SistemaDeContabilidade == value) return;
                 _SistemaDeContabilidade = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.SistemaDeContabilidade));
+                INotifyPropertyChanged_PropertyChanged(ks.SistemaDeContabilidade);
             }
         }
 
@@ -101,7 +101,7 @@ namespace DataTransfer.DTO
             {
                 if (_NumeroDeLancamentos == value) return;
                 _NumeroDeLancamentos = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.NumeroDeLancamentos));
+                INotifyPropertyChanged_PropertyChanged(ks.NumeroDeLancamentos);
             }
         }
 
@@ -113,7 +113,7 @@ namespace DataTransfer.DTO
             {
                 if (_ValorTotal == value) return;
                 _ValorTotal = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.ValorTotal));
+                INotifyPropertyChanged_PropertyChanged(ks.ValorTotal);
             }
         }
 
@@ -125,7 +125,7 @@ namespace DataTransfer.DTO
             {
                 if (_NomeDaEmpresa == value) return;
                 _NomeDaEmpresa = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.NomeDaEmpresa));
+                INotifyPropertyChanged_PropertyChanged(ks.NomeDaEmpresa);
             }
         }
 
@@ -139,7 +139,7 @@ namespace DataTransfer.DTO
                 // still raises the event, and mutating the current list in place raises nothing.
                 if (_Lancamentos == value) return;
                 _Lancamentos = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.Lancamentos));
+                INotifyPropertyChanged_PropertyChanged(ks.Lancamentos);
             }
         }
 
@@ -151,7 +151,7 @@ namespace DataTransfer.DTO
             {
                 if (_TipoDeLote == value) return;
                 _TipoDeLote = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.TipoDeLote));
+                INotifyPropertyChanged_PropertyChanged(ks.TipoDeLote);
             }
         }
 
@@ -163,7 +163,7 @@ namespace DataTransfer.DTO
             {
                 if (_IdsContasContabeis == value) return;
                 _IdsContasContabeis = value;
-                INotifyPropertyChanged_PropertyChanged(new PropertyChangedEventArgs(ks.IdsContasContabeis));
+                INotifyPropertyChanged_PropertyChanged(ks.IdsContasContabeis);
             }
         }
 

@@ -9,6 +9,8 @@ namespace DataTransfer.DTO
     /// </summary>
     public class FixacaoDeCambioDTO : DTOBase
     {
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         private string tipoDeDocumento;
         private List<DocumentoEmMoedaEstrangeiraDTO> documentos;
  

@@ -11,6 +11,8 @@ namespace DataTransfer.DTO
 	/// </summary>
 	public class LivroDiarioDTO : DTOBase
 	{
+		protected void ofp(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
 		public class CabecalhoClass
 		{
 			private System.DateTime dataInicial;

@@ -13,6 +13,8 @@ namespace DataTransfer.DTO
 	[DataContract(Namespace = "", Name = "DC073")]
 	public class LocalDeArmazenagemDTO : DTOBase, IEqualityComparer<LocalDeArmazenagemDTO>
 	{
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         private int id;
 
         private byte[] timeStamp;

@@ -7,6 +7,8 @@ namespace DataTransfer.DTO
     /// </summary>
     public class LogEstoqueDTO : DTOBase
     {
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         int idLocal;
         int idItem;
         /// <summary>

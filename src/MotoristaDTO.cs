@@ -10,6 +10,8 @@ namespace DataTransfer.DTO
     [DataContract(Name = "DC146", Namespace = "")]
     public class MotoristaDTO : DTOBase
     {
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         string nome;
         /// <summary>
         /// With EmitDefaultValue false, a null name is omitted from the output and reads back as

@@ -7,6 +7,8 @@ namespace DataTransfer.DTO
     /// </summary>
     public class MovimentoDeImobilizadoDTO : DTOBase
     {
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         int id;
         public int Id
         {

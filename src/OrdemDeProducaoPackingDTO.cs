@@ -14,6 +14,7 @@ namespace DataTransfer.DTO
         /// Backing store for DataDeLancamento. It is only written through that property's setter,
         /// which keeps the value in UTC.
         /// </summary>
+        [PropertyChanged.DoNotNotify]
         private DateTime dataDeLancamento { get; set; }
 
         public int Id { get; set; }

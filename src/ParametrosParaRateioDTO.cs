@@ -181,13 +181,13 @@ namespace DataTransfer.DTO
             }
         }
 
-        protected void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             // Copying the delegate to a local first keeps a handler removed on another thread
             // between the null check and the call from causing a NullReferenceException.
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)
-                handler(this, new PropertyChangedEventArgs(propertyName));
+                handler(this, eventArgs);
         }
     }
 }

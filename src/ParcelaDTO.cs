@@ -133,11 +133,11 @@ namespace DataTransfer.DTO
             return c;
         }
 
-        protected void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)
-                handler(this, new PropertyChangedEventArgs(propertyName));
+                handler(this, eventArgs);
         }
     }
 }

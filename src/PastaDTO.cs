@@ -105,11 +105,11 @@ namespace DataTransfer.DTO
             get { return Permissoes == null ? new List<int>() : Permissoes.Where(u => u.Id != 0 && u.Autorizado).Select(u => u.Id).ToList(); }
         }
 
-        protected void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)
-                handler(this, new PropertyChangedEventArgs(propertyName));
+                handler(this, eventArgs);
         }
 
         public class Permissao : INotifyPropertyChanged
@@ -189,11 +189,11 @@ namespace DataTransfer.DTO
                     Id = (int)(sender.GetType().GetProperty("Id").GetValue(sender, null));
             }
 
-            protected void OnPropertyChanged(string propertyName)
+            protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
             {
                 PropertyChangedEventHandler handler = PropertyChanged;
                 if (handler != null)
-                    handler(this, new PropertyChangedEventArgs(propertyName));
+                    handler(this, eventArgs);
             }
         }
     }

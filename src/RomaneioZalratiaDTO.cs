@@ -15,6 +15,8 @@ namespace DataTransfer.DTO
 	/// </summary>
 	public class RomaneioZalratiaDTO : DTOBase
 	{
+		protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
 		/// <summary>
 		/// Until set, the int and decimal fields hold 0, the strings hold null and data holds
 		/// DateTime.MinValue. Assigning those same values reports nothing.

@@ -20,6 +20,8 @@ namespace DataTransfer.DTO {
     /// to fill them on each ticket again.
     /// </summary>
     public class RomaneiosDTO : DTOBase {
+        protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
 		
         private List<Item> owa;
         private Dictionary<int, Talhao> owb;
@@ -266,6 +268,8 @@ namespace DataTransfer.DTO {
 		/// </summary>
 		[DataContractAttribute(Name="DC138a", Namespace="")]
 		public class Item : DTOBase {
+			protected void ofp(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
 			
 			private DateTime dataDaSaida;
 			private DateTime dataDaEntrada;

@@ -101,9 +101,11 @@ namespace DataTransfer.DTO
     /// property changes.
     /// </summary>
     [AlsoNotifyFor(nameof(DataDeLancamento))]
+    [DoNotNotify]
     private DateTime dataDeEmissao { get; set; }
 
     [AlsoNotifyFor(nameof(DataDeVencimento))]
+    [DoNotNotify]
     private DateTime dataDeVencimento { get; set; }
 
     public int Id { get; set; }

@@ -83,7 +83,6 @@ namespace DataTransfer.Tests
 // ItemDeEstoqueDTO and NotaFiscalDeCompraDTO are still outside the build (PropertyChangedEventArgsPool,
 // GrupoDeEstoqueDTO, ExtendedBindingList, ConhecimentoDeTransporteDTO, ... are written by others):
 // drop this guard once both compile.
-#if ITEM_DE_ESTOQUE_E_NOTA_DE_COMPRA_COMPILAM
 		[Fact]
 		public void ItemDeEstoqueRespondePeloSeuTipo()
 		{
@@ -164,6 +163,5 @@ namespace DataTransfer.Tests
 			Assert.Null(Nota(99).TipoDeEntrada);
 			Assert.False(Nota(99).IsDeveGerarDispensaAutomaticaDeContasAPagar);
 		}
-#endif
 	}
 }
