@@ -667,15 +667,14 @@ namespace DataTransfer.DTO
 		/// </summary>
 		public void AjustaCreditos(IEnumerable<Partida> creditos, decimal valorDeReferencia)
 		{
-			// Only the given credits are summed, but the difference is applied to the last credit
-			// of the whole entry.
+			// Only the given credits are summed, and the difference goes onto the last of them.
 			decimal totalCreditos = creditos.Sum(c => c.ValorCredito.Value);
 			decimal diferenca = valorDeReferencia - totalCreditos;
 			if (diferenca == 0)
 			{
 				return;
 			}
-			var ultimoCredito = Creditos.Last<Partida>();
+			var ultimoCredito = creditos.Last<Partida>();
 			ultimoCredito.ValorCredito = ultimoCredito.ValorCredito + diferenca;
 		}
 
@@ -684,15 +683,14 @@ namespace DataTransfer.DTO
 		/// </summary>
 		public void AjustaDebitos(IEnumerable<Partida> debitos, decimal valorDeReferencia)
 		{
-			// Only the given debits are summed, but the difference is applied to the last debit of
-			// the whole entry.
+			// Only the given debits are summed, and the difference goes onto the last of them.
 			decimal totalDebitos = debitos.Sum(c => c.ValorDebito.Value);
 			decimal diferenca = valorDeReferencia - totalDebitos;
 			if (diferenca == 0)
 			{
 				return;
 			}
-			var ultimoDebito = Debitos.Last<Partida>();
+			var ultimoDebito = debitos.Last<Partida>();
 			ultimoDebito.ValorDebito = ultimoDebito.ValorDebito + diferenca;
 		}
 

@@ -14,11 +14,11 @@ namespace Infra.TypeExtension
         }
 
         /// <summary>
-        /// Months from the month of inicio to the month of fim: 11/2023 to 01/2024 gives 2.
+        /// Months from the month of inicio to the month of fim, both counted: 11/2023 to 01/2024 gives 3.
         /// </summary>
         public static int DiferencaEmMeses(this DateTime inicio, DateTime fim)
         {
-            return (fim.Year - inicio.Year) * 12 + fim.Month - inicio.Month;
+            return (fim.Year - inicio.Year) * 12 + fim.Month - inicio.Month + 1;
         }
 
         /// <summary>
