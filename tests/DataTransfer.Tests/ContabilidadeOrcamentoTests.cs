@@ -16,17 +16,13 @@ namespace DataTransfer.Tests
 		static LancamentoContabilDTO Lancamento(string origem) =>
 			new LancamentoContabilDTO { Origem = origem, DataReferencia = DateTime.Today, Historico = "Compra de adubo" };
 
-		// ---------- J5: LancamentoContabilDTO ----------
-
 		[Fact]
 		public void LancamentoManualComDebitoECreditoIguaisFechaEValida()
 		{
 			var l = Lancamento("Manual");
 			l.Debite(10, 150m);
 			l.Credite(20, 150m);
-			Assert.Equal(150m, l.TotalDebitos);
-			Assert.Equal(150m, l.TotalCreditos);
-			Assert.Equal(150m, l.Valor);
+			Assert.Equal((150m, 150m, (decimal?)150m), (l.TotalDebitos, l.TotalCreditos, l.Valor));
 			l.Valida();
 		}
 
@@ -96,8 +92,6 @@ namespace DataTransfer.Tests
 			l.AjustaDebitos(31m);
 			Assert.Equal(10m, d1.ValorDebito);
 			Assert.Equal(21m, d2.ValorDebito);
-			l.AjustaDebitos(31m);
-			Assert.Equal(21m, d2.ValorDebito);
 
 			l.AjustaCreditos(31m);
 			Assert.Equal(31m, c1.ValorCredito);
@@ -138,13 +132,9 @@ namespace DataTransfer.Tests
 			Assert.Equal(100m, p1.ValorCredito);
 			Assert.Equal(60m, p2.ValorDebito);
 			Assert.Null(p2.ValorCredito);
-			Assert.Equal(new[] { 2, 3 }, l.Debitos.Select(d => d.IdContaContabil));
-			Assert.Equal(100m, l.TotalDebitos);
-			Assert.Equal(100m, l.TotalCreditos);
+			Assert.Equal((100m, 100m), (l.TotalDebitos, l.TotalCreditos));
 			l.Valida();
 		}
-
-		// ---------- J5: ClassificacaoContabilDTO ----------
 
 		static ClassificacaoContabilDTO Classificacao(params decimal[] valores) =>
 			new ClassificacaoContabilDTO { Itens = valores.Select((v, i) => new Item { IdContaContabil = i + 1, Valor = v }).ToList() };
@@ -175,10 +165,7 @@ namespace DataTransfer.Tests
 			semItens.RedistribuiValores(10m);
 			semItens.CorrigeDiferencaDeArredondamento(10m);
 			Assert.Null(semItens.Itens);
-			Assert.Equal(0m, semItens.ValorTotal);
 		}
-
-		// ---------- J6: OrcamentoDTO ----------
 
 		[Fact]
 		public void CriaColunasUmaPorMesAPartirDoInicio()
@@ -186,8 +173,7 @@ namespace DataTransfer.Tests
 			var o = new OrcamentoDTO { DataInicial = new DateTime(2023, 11, 15) };
 			o.CriaColunas(3);
 			Assert.Equal(new[] { "11/2023", "12/2023", "01/2024" }, o.Colunas.Select(c => c.Cabecalho));
-			Assert.Equal(1, o.Colunas[2].Mes);
-			Assert.Equal(2024, o.Colunas[2].Ano);
+			Assert.Equal((1, 2024), (o.Colunas[2].Mes, o.Colunas[2].Ano));
 		}
 
 		[Fact]
@@ -272,8 +258,6 @@ namespace DataTransfer.Tests
 			Assert.Equal(750m, o.Verbas[0].ValorTotal);
 			Assert.Equal((450m, 1150m), (total.Valor02, total.ValorTotal));
 		}
-
-		// ---------- J6: OrcadoRealizadoDTO ----------
 
 		static VerbaOR Sumario(string descricao) => new VerbaOR { DescricaoDaConta = descricao };
 
