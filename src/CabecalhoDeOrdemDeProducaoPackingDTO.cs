@@ -111,7 +111,7 @@ namespace DataTransfer.DTO
 				return clone;
 			}
 		}
-		[DoNotNotify]
+		[AlsoNotifyFor(nameof(DataDeLancamento))]
 		DateTime data { get; set; }
 		public int Id { get; set; }
 		public byte[] TimeStamp { get; set; }
@@ -119,6 +119,7 @@ namespace DataTransfer.DTO
 		public string NomeDaPackingHouse { get; set; }
 		public int? IdCliente { get; set; }
 		public string NomeDoCliente { get; set; }
+		[DoNotNotify]
 		public DateTime DataDeLancamento
 		{
 			get { return data; }

@@ -24,6 +24,7 @@ namespace DataTransfer.DTO
         public             String    Natureza                          {   get {return                              natureza ; }   set { natureza = value                              ; IsFisica = natureza == "FISICA"; IsJuridica = natureza == "JURIDICA"; } }
         public             String    CnpjCpf                           {   get; set; }
         public             String    CpfProdutorRural                  {   get; set; }
+        [AlsoNotifyFor(nameof(Situacao))]
         public             Boolean   Ativa                             {   get; set; }
         public             String    RazaoSocial                       {   get; set; }
         public             byte[]    Logotipo                          {   get; set; }
@@ -65,6 +66,7 @@ namespace DataTransfer.DTO
                 return string.Format( "{0} - {1:#00}", Nome, Id);
             }
         }
+        [DoNotNotify]
         public String Situacao
         {
             get

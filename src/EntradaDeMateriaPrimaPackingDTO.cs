@@ -8,7 +8,7 @@ namespace DataTransfer.DTO
 	[AddINotifyPropertyChangedInterface]
 	public class EntradaDeMateriaPrimaPackingDTO
 	{
-		[DoNotNotify]
+		[AlsoNotifyFor(nameof(DataDeLancamento))]
 		DateTime dataDeLancamento { get; set; }
 		public int Id { get; set; }
 		public byte[] TimeStamp { get; set; }
@@ -19,6 +19,7 @@ namespace DataTransfer.DTO
 		public decimal? PesoMedioPorContentor { get; set; }
 		public int? PesoLiquidoTotal { get; set; }
 		public decimal? ValorUnitarioDoProduto { get; set; }
+		[DoNotNotify]
 		public DateTime DataDeLancamento
 		{
 			get { return dataDeLancamento; }

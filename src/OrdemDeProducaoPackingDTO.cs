@@ -14,7 +14,7 @@ namespace DataTransfer.DTO
         /// Backing store for DataDeLancamento. It is only written through that property's setter,
         /// which keeps the value in UTC.
         /// </summary>
-        [PropertyChanged.DoNotNotify]
+        [PropertyChanged.AlsoNotifyFor(nameof(DataDeLancamento))]
         private DateTime dataDeLancamento { get; set; }
 
         public int Id { get; set; }
@@ -26,6 +26,7 @@ namespace DataTransfer.DTO
         public int? IdCliente { get; set; }
         public string NomeDoCliente { get; set; }
 
+        [PropertyChanged.DoNotNotify]
         public DateTime DataDeLancamento
         {
             get { return dataDeLancamento; }

@@ -101,11 +101,9 @@ namespace DataTransfer.DTO
     /// property changes.
     /// </summary>
     [AlsoNotifyFor(nameof(DataDeLancamento))]
-    [DoNotNotify]
     private DateTime dataDeEmissao { get; set; }
 
     [AlsoNotifyFor(nameof(DataDeVencimento))]
-    [DoNotNotify]
     private DateTime dataDeVencimento { get; set; }
 
     public int Id { get; set; }
@@ -120,6 +118,7 @@ namespace DataTransfer.DTO
 
     public int MesDeCompetencia { get; set; }
 
+    [DoNotNotify]
     public DateTime DataDeLancamento
     {
       get => dataDeEmissao;
@@ -131,6 +130,7 @@ namespace DataTransfer.DTO
       }
     }
 
+    [DoNotNotify]
     public DateTime DataDeVencimento
     {
       get => dataDeVencimento;

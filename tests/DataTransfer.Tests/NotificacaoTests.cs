@@ -27,6 +27,41 @@ namespace DataTransfer.Tests
 			Assert.Equal(new[] { "Abreviatura" }, nomes);
 		}
 
+		[Fact]
+		public void FormasDoDTOBaseETecidasNotificamUmaVez()
+		{
+			var porTexto = new ArvoreDeAutorizacoesDePagamentoDTO();
+			var porLambda = new ArvoreOrdensDeServicoDTO();
+			var tecido = new ContasAPagarDTO.Item();
+			var nomesPorTexto = Observa(porTexto);
+			var nomesPorLambda = Observa(porLambda);
+			var nomesTecido = Observa((INotifyPropertyChanged) tecido);
+			var raiz = new ArvoreDeAutorizacoesDePagamentoDTO.Node();
+			porTexto.RootNode = raiz;
+			porTexto.RootNode = raiz;
+			var no = new ArvoreOrdensDeServicoDTO.Node();
+			porLambda.RootNode = no;
+			porLambda.RootNode = no;
+			tecido.NumeroDocumento = "123";
+			tecido.NumeroDocumento = "123";
+			Assert.Equal(new[] { "RootNode" }, nomesPorTexto);
+			Assert.Equal(new[] { "RootNode" }, nomesPorLambda);
+			Assert.Equal(new[] { "NumeroDocumento" }, nomesTecido);
+		}
+
+		/// <summary>
+		/// Situacao is computed from Ativa: a new text raises both once, the same text again raises nothing.
+		/// </summary>
+		[Fact]
+		public void SetterCalculadoNotificaOsDoisNomesUmaVez()
+		{
+			var empresa = new EmpresaDTO();
+			var nomes = Observa((INotifyPropertyChanged) empresa);
+			empresa.Situacao = "ATIVA";
+			empresa.Situacao = "ATIVA";
+			Assert.Equal(new[] { "Situacao", "Ativa" }, nomes);
+		}
+
 		static object Valor(Type tipo)
 		{
 			tipo = Nullable.GetUnderlyingType(tipo) ?? tipo;
@@ -39,23 +74,15 @@ namespace DataTransfer.Tests
 			if (tipo == typeof(double)) return 7.5d;
 			if (tipo == typeof(bool)) return true;
 			if (tipo == typeof(DateTime)) return new DateTime(2024, 3, 5, 0, 0, 0, DateTimeKind.Utc);
+			// A nested record or list: a new instance is a change from the null or the instance it held.
+			if (tipo.IsClass && !tipo.IsAbstract && !tipo.ContainsGenericParameters && tipo.GetConstructor(Type.EmptyTypes) != null) return Activator.CreateInstance(tipo);
 			return null;
 		}
 
 		/// <summary>
-		/// Every DTO of the library, hand-written or woven: a change to a simple property raises its name
+		/// Every DTO of the library, hand-written or woven: a change to a property raises its name
 		/// once, and assigning the same value again raises nothing.
 		/// </summary>
-		/// <summary>
-		/// Setters that Fody weaves without a field to compare: it raises on every exit, so assigning the value
-		/// they already hold raises again (a change still raises once).
-		/// </summary>
-		static readonly string[] SettersSemCampo = {
-			"DataTransfer.DTO.CabecalhoDeOrdemDeProducaoPackingDTO.DataDeLancamento",
-			"DataTransfer.DTO.EntradaDeMateriaPrimaPackingDTO.DataDeLancamento",
-			"DataTransfer.DTO.EmpresaDTO.Situacao",
-		};
-
 		[Fact]
 		public void TodoDTONotificaCadaMudancaUmaVez()
 		{
@@ -71,11 +98,12 @@ namespace DataTransfer.Tests
 					var nomes = Observa(dto);
 					try {
 						propriedade.SetValue(dto, valor);
+						// A setter that computes (Situacao from "ATIVA") may hold nothing new after this value.
+						if (!Equals(propriedade.GetValue(dto), valor)) continue;
 						var depoisDaMudanca = nomes.Count(n => n == propriedade.Name);
 						propriedade.SetValue(dto, propriedade.GetValue(dto));
 						var depoisDoIgual = nomes.Count(n => n == propriedade.Name);
-						var semCampo = SettersSemCampo.Contains(tipo.FullName + "." + propriedade.Name);
-						if (depoisDaMudanca != 1 || (depoisDoIgual != 1 && !semCampo))
+						if (depoisDaMudanca != 1 || depoisDoIgual != 1)
 							falhas.Add($"{tipo.FullName}.{propriedade.Name}: {depoisDaMudanca} {depoisDoIgual}");
 					}
 					catch (TargetInvocationException) {
