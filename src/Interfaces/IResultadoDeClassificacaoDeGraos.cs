@@ -1,11 +1,9 @@
 namespace DataTransfer.Interfaces
 {
     /// <summary>
-    /// What a grain grading shares: the grading table and the base quantity it was applied to.
+    /// A grain grading result. No caller reads a member through the interface, so it declares none.
     /// </summary>
     public interface IResultadoDeClassificacaoDeGraos
     {
-        int IdTabela { get; set; }
-        int? QuantidadeBase { get; set; }
     }
 }
