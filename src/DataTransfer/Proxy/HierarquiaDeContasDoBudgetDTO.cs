@@ -166,10 +166,11 @@ namespace DataTransfer.Proxy
         }
         /// <summary>
         /// A null parent adds at the top level. The id must not already be in the lookup, or Add
-        /// throws after the tree was already changed.
+        /// throws before the tree is changed.
         /// </summary>
         public void AdicionaConta(Conta contaMae, Conta conta)
         {
+            ContasDic.Add(conta.Id, conta);
             if (contaMae == null)
             {
                 this.Contas.Add(conta);
@@ -178,7 +179,6 @@ namespace DataTransfer.Proxy
             {
                 contaMae.Contas.Add(conta);
             }
-            ContasDic.Add(conta.Id, conta);
         }
 		/// <summary>
 		/// Indexes four levels only; deeper accounts are not found by ConsultaConta. A repeated id
