@@ -647,7 +647,7 @@ namespace DataTransfer.DTO
                 // The accepted range is 1 to 65536, both ends included. 0 and negative values are
                 // reported.
                 if (Porta <= 0 || Porta > 65536)
-                    message.AppendLine("Porta fora da faixa permitida (1 a 65536");
+                    message.AppendLine("Porta fora da faixa permitida (1 a 65536)");
 
                 if (string.IsNullOrEmpty(NomeDoBancoDeDados))
                     message.AppendLine("Nome do banco de dados não informado!");
