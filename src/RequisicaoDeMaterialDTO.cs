@@ -187,7 +187,7 @@ namespace DataTransfer.DTO
             public decimal QuantidadeRetirada { get; set; }
             /// <summary>
             /// Recomputed on every read, so it follows QuantidadeRetirada as soon as
-            /// RecalculaSaldos runs. Example: 20 requested and 7 withdrawn give 12 - wait, 13.
+            /// RecalculaSaldos runs. Example: 20 requested and 7 withdrawn give 13.
             /// </summary>
             public decimal Saldo => Quantidade - QuantidadeRetirada;
             public decimal ValorTotal { get; set; }
