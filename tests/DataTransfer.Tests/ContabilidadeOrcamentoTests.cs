@@ -136,7 +136,7 @@ namespace DataTransfer.Tests
 			l.Valida();
 		}
 
-		static ClassificacaoContabilDTO Classificacao(params decimal[] valores) =>
+		internal static ClassificacaoContabilDTO Classificacao(params decimal[] valores) =>
 			new ClassificacaoContabilDTO { Itens = valores.Select((v, i) => new Item { IdContaContabil = i + 1, Valor = v }).ToList() };
 
 		[Fact]

@@ -5,7 +5,6 @@ using DataTransfer.DTO;
 using Xunit;
 using ContaBudget = DataTransfer.Proxy.HierarquiaDeContasDoBudgetDTO.Conta;
 using Saldo = DataTransfer.DTO.SaldosIniciaisIRPFContainerDTO.Saldo;
-using Item = DataTransfer.DTO.ClassificacaoContabilDTO.Item;
 using ItemDeBalanco = DataTransfer.DTO.BalancoFinanceiroDTO.ItemDeBalanco;
 using VerbaOR = DataTransfer.DTO.OrcadoRealizadoDTO.Verba;
 
@@ -33,13 +32,10 @@ namespace DataTransfer.Tests
 			Assert.Equal((200m, 200m, (decimal?)200m), (l.TotalDebitos, l.TotalCreditos, l.Valor));
 		}
 
-		static ClassificacaoContabilDTO Classificacao(params decimal[] valores) =>
-			new ClassificacaoContabilDTO { Itens = valores.Select((v, i) => new Item { IdContaContabil = i + 1, Valor = v }).ToList() };
-
 		[Fact]
 		public void CorrigeDiferencaDeArredondamentoLevaTodaADiferencaAoPrimeiroItem()
 		{
-			var c = Classificacao(10m, 20m, 30m);
+			var c = ContabilidadeOrcamentoTests.Classificacao(10m, 20m, 30m);
 			c.CorrigeDiferencaDeArredondamento(59.97m);
 			Assert.Equal(new[] { 9.97m, 20m, 30m }, c.Itens.Select(i => i.Valor));
 			c.CorrigeDiferencaDeArredondamento(60.02m);
@@ -49,7 +45,7 @@ namespace DataTransfer.Tests
 		[Fact]
 		public void SuprimeItensZeraAClassificacaoESuprimeAdicionaisMantemOPrimeiro()
 		{
-			var c = Classificacao(10m, 20m);
+			var c = ContabilidadeOrcamentoTests.Classificacao(10m, 20m);
 			c.SuprimeItensAdicionais();
 			Assert.Equal(1, Assert.Single(c.Itens).IdContaContabil);
 			Assert.Equal(10m, c.ValorTotal);
