@@ -15,13 +15,6 @@ namespace DataTransfer.Tests
 	/// <summary>J9 armazenagem e entrega, J10 rações, estoque e campo, J11 árvores, permissões e equivalências.</summary>
 	public class ArmazenagemRacoesPermissoesTests
 	{
-		static List<string> Observa(INotifyPropertyChanged dto)
-		{
-			var nomes = new List<string>();
-			dto.PropertyChanged += (s, e) => nomes.Add(e.PropertyName);
-			return nomes;
-		}
-
 		// J9: romaneio, confirmação de entrega, custo de armazenagem
 
 		[Fact]
@@ -45,7 +38,7 @@ namespace DataTransfer.Tests
 		{
 			var confirmacao = new ConfirmacaoDeEntregaDTO();
 			Assert.Equal(0m, confirmacao.ValorTotalEntrada);
-			var nomes = Observa(confirmacao);
+			var nomes = NotificacaoTests.Observa(confirmacao);
 			confirmacao.Itens = new List<ConfirmacaoDeEntregaDTO.Item>
 			{
 				new ConfirmacaoDeEntregaDTO.Item { ValorTotalEntrada = 100.50m, ValorTotalSaida = 900m },
@@ -62,7 +55,7 @@ namespace DataTransfer.Tests
 		public void CustoDeArmazenagemSomaCustosERetencoesEAvisaOsTotais()
 		{
 			var custo = new CustoDeArmazenagemDTO();
-			var nomes = Observa(custo);
+			var nomes = NotificacaoTests.Observa(custo);
 			custo.CustoRecepcao = 120.50m;
 			custo.CustoArmazenagem = 30m;
 			custo.RetencaoRecepcao = 5;
@@ -77,7 +70,7 @@ namespace DataTransfer.Tests
 		{
 			CustoDeArmazenagemDTO Linha(int numero) => new CustoDeArmazenagemDTO { IdLocalDeArmazenagem = 7, IdItemDeEstoque = 123, Quinzena = new Quinzena(2020, 3, numero) };
 			var custo = Linha(2);
-			var nomes = Observa(custo);
+			var nomes = NotificacaoTests.Observa(custo);
 			custo.Quinzena = new Quinzena(2020, 3, 2);
 			Assert.Empty(nomes);
 			custo.Quinzena = new Quinzena(2020, 3, 1);
@@ -124,7 +117,7 @@ namespace DataTransfer.Tests
 			var micro = E(EtapaDeProducaoDeRacoesVO.PesagemDeMicroIngredientes);
 			var conferencia = E(EtapaDeProducaoDeRacoesVO.ConferenciaDaPesagem);
 			var workflow = new WorkflowDeProducaoDeRacoesDTO();
-			var nomes = Observa(workflow);
+			var nomes = NotificacaoTests.Observa(workflow);
 			workflow.Etapas = new List<Etapa> { mistura, dosagem, planejamento, micro, conferencia };
 			Assert.Same(planejamento, workflow.EtapaDePlanejamentoDaProducao);
 			Assert.Null(workflow.EtapaDeVerificacaoDeIngredientes); // etapa que não veio

@@ -12,8 +12,7 @@ namespace DataTransfer.Tests
 		public void ClasseAutoImplementsNotificaUmaVezPorMudancaEIgualNaoNotifica()
 		{
 			var aviso = new AvisoDeEnvioDeCTePorEmailDTO();
-			var nomes = new List<string>();
-			((INotifyPropertyChanged)aviso).PropertyChanged += (s, e) => nomes.Add(e.PropertyName);
+			var nomes = NotificacaoTests.Observa((INotifyPropertyChanged)aviso);
 			aviso.Email = "a@b.com";
 			aviso.Email = "a@b.com";
 			aviso.IdCTe = 5;

@@ -10,7 +10,7 @@ namespace DataTransfer.Tests
 {
 	public class NotificacaoTests
 	{
-		static List<string> Observa(INotifyPropertyChanged dto)
+		internal static List<string> Observa(INotifyPropertyChanged dto)
 		{
 			var nomes = new List<string>();
 			dto.PropertyChanged += (s, e) => nomes.Add(e.PropertyName);
