@@ -26,8 +26,8 @@ namespace DataTransfer.DTO
             GeracaoDeCaixaPorContaContabil.CalculaTotaisDosGrupos();
             GeracaoDeCaixaPorContaContabil.CalculaResultado();
 
-            // Receivables get final balances only; their summary is not recalculated here.
             ContasAReceber.CalculaSaldosFinais();
+            ContasAReceber.CalculaSumario();
 
             ContasAPagar.CalculaSaldosFinais();
             ContasAPagar.CalculaSumario();

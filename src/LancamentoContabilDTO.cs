@@ -701,9 +701,8 @@ namespace DataTransfer.DTO
 		public void AdicionaPartida(Partida partida)
 		{
 			Partidas.Add(partida);
-			// Subscribes the line to PropertyChangedHandler, which is raised only through notify.
-			// Property setters raise PropertyChanged instead.
-			this.PropertyChangedHandler += partida.LancamentoChanged;
+			// Subscribes the line to PropertyChanged, which the Id setter raises.
+			this.PropertyChanged += partida.LancamentoChanged;
 		}
 
 		public void ConsolidaPartidas()
@@ -1319,7 +1318,7 @@ namespace DataTransfer.DTO
 			public void LancamentoChanged(object sender, PropertyChangedEventArgs e)
 			{
 				// Keeps IdLancamento equal to the entry's Id when the entry raises a change
-				// through notify. Reflection failures are ignored.
+				// to Id. Reflection failures are ignored.
 				if (e.PropertyName != nameof(LancamentoContabilDTO.Id)) return;
 				try
 				{

@@ -39,7 +39,7 @@ namespace DataTransfer.DTO
                 foreach (var item in this.Itens)
                 {
                     // A null Quantidade throws here.
-                    acumulado += item.Quantidade.Sum();
+                    acumulado = checked(acumulado + item.Quantidade.Sum());
                     item.QuantidadeAcumulada = acumulado;
                 }
             }

@@ -105,6 +105,8 @@ namespace DataTransfer.Tests
 			new RelatorioDeConsumoDeRacoesDTO { Grupos = new List<RelatorioDeConsumoDeRacoesDTO.Grupo> { granja, recria } }.CalculaQuantidadeAcumulada();
 			Assert.Equal(new[] { 5, 8, 12 }, granja.Itens.Select(i => i.QuantidadeAcumulada));
 			Assert.Equal(7, recria.Itens[0].QuantidadeAcumulada); // cada grupo recomeça do zero
+			var estouro = new RelatorioDeConsumoDeRacoesDTO.Grupo { Itens = new List<RelatorioDeConsumoDeRacoesDTO.Item> { Dia(2000000000), Dia(2000000000) } };
+			Assert.Throws<OverflowException>(() => estouro.CalculaQuantidadeAcumulada());
 		}
 
 		[Fact]

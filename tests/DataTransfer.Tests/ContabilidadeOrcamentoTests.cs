@@ -320,6 +320,12 @@ namespace DataTransfer.Tests
 			Assert.Equal((-50m, -50m), (custo.ValorDiferenca01, custo.ValorDiferencaTotal));
 			// Orçado da receita líquida é o carregado; a diferença total de uma receita é realizado - orçado.
 			Assert.Equal((900m, 100m, 111.11m), (liquida.ValorOrcadoTotal, liquida.ValorDiferencaTotal, liquida.PercentagemRealizadaTotal));
+
+			// Cada mês de uma linha de receita ou resultado segue a mesma regra do total.
+			var resultado = new VerbaOR { DescricaoDaConta = "RESULTADO", ValorOrcado01 = 300m, ValorOrcado02 = 300m, ValorOrcado03 = 300m };
+			Relatorio(3, Sumario("CUSTOS"), Sumario("DESPESAS"), new VerbaOR { DescricaoDaConta = "RESULTADO OPERACIONAL", ValorRealizado01 = 420m, ValorRealizado02 = 170m, ValorRealizado03 = 500m },
+				Sumario("RECEITAS NÃO OPERACIONAIS"), Sumario("DESPESAS NÃO OPERACIONAIS"), resultado).Calcula();
+			Assert.Equal((120m, -130m, 200m, 190m), (resultado.ValorDiferenca01, resultado.ValorDiferenca02, resultado.ValorDiferenca03, resultado.ValorDiferencaTotal));
 		}
 	}
 }

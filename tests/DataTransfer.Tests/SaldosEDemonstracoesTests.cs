@@ -30,6 +30,8 @@ namespace DataTransfer.Tests
 			Assert.Equal((0, (byte[])null), (l.Partidas[0].Id, l.Partidas[0].TimeStamp));
 			Assert.Equal(100m, d1.ValorDebito);
 			Assert.Equal((200m, 200m, (decimal?)200m), (l.TotalDebitos, l.TotalCreditos, l.Valor));
+			l.Id = 9001; // as partidas incluídas por AdicionaPartida acompanham o Id do lançamento
+			Assert.Equal(new[] { 9001, 9001, 9001, 9001 }, l.Partidas.Select(p => p.IdLancamento));
 		}
 
 		[Fact]
@@ -99,7 +101,7 @@ namespace DataTransfer.Tests
 				ContasCorrentes = new BalancoFinanceiroDTO.Balanco { Movimentos = new List<ItemDeBalanco> { Mov(100m, 50m, 30m), Mov(200m, 0m, 250m) }, Sumario = new ItemDeBalanco() },
 				GeracaoDeCaixaPorContaContabil = new BalancoFinanceiroDTO.GeracaoDeCaixa
 					{ Grupos = new List<BalancoFinanceiroDTO.GrupoDeGeracaoDeCaixa> { Grupo(500m, 300m), Grupo(200m, 50m) }, Resultado = new BalancoFinanceiroDTO.ItemDeGeracaoDeCaixa() },
-				ContasAReceber = new BalancoFinanceiroDTO.Balanco { Movimentos = new List<ItemDeBalanco> { Mov(10m, 5m, 2m) }, Sumario = new ItemDeBalanco() },
+				ContasAReceber = new BalancoFinanceiroDTO.Balanco { Movimentos = new List<ItemDeBalanco> { Mov(1000m, 900m, 100m) }, Sumario = new ItemDeBalanco() },
 				ContasAPagar = new BalancoFinanceiroDTO.Balanco { Movimentos = new List<ItemDeBalanco> { Mov(40m, 60m, 0m), Mov(0m, 0m, 0m) }, Sumario = new ItemDeBalanco() },
 			};
 			b.Calcula();
@@ -109,7 +111,9 @@ namespace DataTransfer.Tests
 			Assert.Equal((300m, 50m, 280m, 70m), (s.SaldoInicial, s.Entradas, s.Saidas, s.SaldoFinal));
 			Assert.Equal(new[] { 800m, 250m }, b.GeracaoDeCaixaPorContaContabil.Grupos.Select(g => g.Valor));
 			Assert.Equal(550m, b.GeracaoDeCaixaPorContaContabil.Resultado.Valor);
-			Assert.Equal(13m, b.ContasAReceber.Movimentos[0].SaldoFinal);
+			Assert.Equal(1800m, b.ContasAReceber.Movimentos[0].SaldoFinal);
+			s = b.ContasAReceber.Sumario;
+			Assert.Equal((1000m, 900m, 100m, 1800m), (s.SaldoInicial, s.Entradas, s.Saidas, s.SaldoFinal));
 			Assert.Equal((40m, 60m, 100m), (b.ContasAPagar.Sumario.SaldoInicial, b.ContasAPagar.Sumario.Entradas, b.ContasAPagar.Sumario.SaldoFinal));
 		}
 
