@@ -379,26 +379,27 @@ namespace DataTransfer.DTO
             }
 
             // These descriptions mark rows where realized above budget counts as favourable, so
-            // their monthly and total differences are realized minus budget. Every other row uses budget minus
-            // realized.
+            // their monthly and total differences are realized minus budget. Every other row uses
+            // budget minus realized.
             var receitas = new List<string> { "RECEITA BRUTA", "RECEITA LÍQUIDA", "RECEITAS NÃO OPERACIONAIS", "LUCRO BRUTO", "RESULTADO OPERACIONAL", "RESULTADO" };
             foreach (var verba in Verbas)
             {
-                verba.ValorDiferenca01 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado01 - verba.ValorOrcado01 : verba.ValorOrcado01 - verba.ValorRealizado01;
-                verba.ValorDiferenca02 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado02 - verba.ValorOrcado02 : verba.ValorOrcado02 - verba.ValorRealizado02;
-                verba.ValorDiferenca03 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado03 - verba.ValorOrcado03 : verba.ValorOrcado03 - verba.ValorRealizado03;
-                verba.ValorDiferenca04 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado04 - verba.ValorOrcado04 : verba.ValorOrcado04 - verba.ValorRealizado04;
-                verba.ValorDiferenca05 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado05 - verba.ValorOrcado05 : verba.ValorOrcado05 - verba.ValorRealizado05;
-                verba.ValorDiferenca06 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado06 - verba.ValorOrcado06 : verba.ValorOrcado06 - verba.ValorRealizado06;
-                verba.ValorDiferenca07 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado07 - verba.ValorOrcado07 : verba.ValorOrcado07 - verba.ValorRealizado07;
-                verba.ValorDiferenca08 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado08 - verba.ValorOrcado08 : verba.ValorOrcado08 - verba.ValorRealizado08;
-                verba.ValorDiferenca09 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado09 - verba.ValorOrcado09 : verba.ValorOrcado09 - verba.ValorRealizado09;
-                verba.ValorDiferenca10 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado10 - verba.ValorOrcado10 : verba.ValorOrcado10 - verba.ValorRealizado10;
-                verba.ValorDiferenca11 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado11 - verba.ValorOrcado11 : verba.ValorOrcado11 - verba.ValorRealizado11;
-                verba.ValorDiferenca12 = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizado12 - verba.ValorOrcado12 : verba.ValorOrcado12 - verba.ValorRealizado12;
                 // List.Contains accepts null, so a summary row with no Grupo simply falls back to
                 // checking its description.
-                verba.ValorDiferencaTotal = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta) ? verba.ValorRealizadoTotal - verba.ValorOrcadoTotal : verba.ValorOrcadoTotal - verba.ValorRealizadoTotal;
+                var favoravel = receitas.Contains(verba.Grupo) || receitas.Contains(verba.DescricaoDaConta);
+                verba.ValorDiferenca01 = favoravel ? verba.ValorRealizado01 - verba.ValorOrcado01 : verba.ValorOrcado01 - verba.ValorRealizado01;
+                verba.ValorDiferenca02 = favoravel ? verba.ValorRealizado02 - verba.ValorOrcado02 : verba.ValorOrcado02 - verba.ValorRealizado02;
+                verba.ValorDiferenca03 = favoravel ? verba.ValorRealizado03 - verba.ValorOrcado03 : verba.ValorOrcado03 - verba.ValorRealizado03;
+                verba.ValorDiferenca04 = favoravel ? verba.ValorRealizado04 - verba.ValorOrcado04 : verba.ValorOrcado04 - verba.ValorRealizado04;
+                verba.ValorDiferenca05 = favoravel ? verba.ValorRealizado05 - verba.ValorOrcado05 : verba.ValorOrcado05 - verba.ValorRealizado05;
+                verba.ValorDiferenca06 = favoravel ? verba.ValorRealizado06 - verba.ValorOrcado06 : verba.ValorOrcado06 - verba.ValorRealizado06;
+                verba.ValorDiferenca07 = favoravel ? verba.ValorRealizado07 - verba.ValorOrcado07 : verba.ValorOrcado07 - verba.ValorRealizado07;
+                verba.ValorDiferenca08 = favoravel ? verba.ValorRealizado08 - verba.ValorOrcado08 : verba.ValorOrcado08 - verba.ValorRealizado08;
+                verba.ValorDiferenca09 = favoravel ? verba.ValorRealizado09 - verba.ValorOrcado09 : verba.ValorOrcado09 - verba.ValorRealizado09;
+                verba.ValorDiferenca10 = favoravel ? verba.ValorRealizado10 - verba.ValorOrcado10 : verba.ValorOrcado10 - verba.ValorRealizado10;
+                verba.ValorDiferenca11 = favoravel ? verba.ValorRealizado11 - verba.ValorOrcado11 : verba.ValorOrcado11 - verba.ValorRealizado11;
+                verba.ValorDiferenca12 = favoravel ? verba.ValorRealizado12 - verba.ValorOrcado12 : verba.ValorOrcado12 - verba.ValorRealizado12;
+                verba.ValorDiferencaTotal = favoravel ? verba.ValorRealizadoTotal - verba.ValorOrcadoTotal : verba.ValorOrcadoTotal - verba.ValorRealizadoTotal;
             }
 
             // This pass has to follow the difference pass and every total, because it reads
