@@ -32,7 +32,7 @@ namespace DataTransfer.Tests
 		}
 
 		[Fact]
-		public void RegraDeParcelamentoNovaEAVistaMantemDiasNaoUteisEAjustaNaPrimeira()
+		public void RegraDeParcelamentoNovaEAVistaMantemDiasNaoUteisEAjustaNaPrimeiraAteEscolherOutrasFormas()
 		{
 			var regra = new RegraDeParcelamentoDTO();
 			Assert.True(regra.IsVencimentoAVista);
@@ -41,16 +41,9 @@ namespace DataTransfer.Tests
 			Assert.False(regra.IsPosteciparDiasNaoUteis);
 			Assert.True(regra.IsAjustarRestoNaPrimeiraParcela);
 			Assert.False(regra.IsAjustarRestoNaUltimaParcela);
-		}
 
-		[Fact]
-		public void RegraDeParcelamentoSegueAsFormasEscolhidas()
-		{
-			var regra = new RegraDeParcelamentoDTO
-			{
-				FormaDeTratamentoDeDiasNaoUteis = FormasDeTratamentoDeDiasNaoUteisEnum.AntecipaVencimentoParaOUltimoDiaUtil,
-				FormaDeAjusteDeRestoDeDivisao = FormasDeAjusteDeRestoDeDivisaoEnum.RestoEmUltimaParcela
-			};
+			regra.FormaDeTratamentoDeDiasNaoUteis = FormasDeTratamentoDeDiasNaoUteisEnum.AntecipaVencimentoParaOUltimoDiaUtil;
+			regra.FormaDeAjusteDeRestoDeDivisao = FormasDeAjusteDeRestoDeDivisaoEnum.RestoEmUltimaParcela;
 			Assert.True(regra.IsAnteciparDiasNaoUteis);
 			Assert.False(regra.IsPosteciparDiasNaoUteis);
 			Assert.False(regra.IsManterDiasNaoUteis);
