@@ -47,6 +47,7 @@ namespace DataTransfer.DTO
             destino.IdVinculo = origem.IdVinculo;
             destino.NomeDoUsuario = origem.NomeDoUsuario;
             destino.Texto = origem.Texto;
+            destino.Timestamp = origem.Timestamp;
         }
     }
 }
