@@ -336,14 +336,14 @@ namespace DataTransfer.DTO
 
             /// <summary>
             /// Net amount, computed on every read and never stored. Principal minus both discount
-            /// values, minus interest receivable plus interest received, plus both fine values,
+            /// values, plus both interest values, plus both fine values,
             /// plus both other-addition values, plus exchange variation. Example: principal 1000,
             /// discounts 50 and 0, interest receivable 10 and received 0, fine 20 and 0, others 0,
-            /// variation 5 gives 1000 - 50 - 10 + 20 + 5 = 965.
+            /// variation 5 gives 1000 - 50 + 10 + 20 + 5 = 985.
             /// </summary>
             public decimal Valor =>
                 this.ValorPrincipal -
-                this.ValorDosDescontosAAplicar - this.ValorDosDescontosAplicados -
+                this.ValorDosDescontosAAplicar - this.ValorDosDescontosAplicados +
                 this.ValorDosJurosAReceber + this.ValorDosJurosRecebidos +
                 this.ValorDaMultaAReceber + this.ValorDaMultaRecebida +
                 this.ValorDeOutrosAcrescimosAReceber + this.ValorDeOutrosAcrescimosRecebidos +
