@@ -174,7 +174,7 @@ namespace DataTransfer.DTO
                 // The trade name is appended only when Nome does not already contain it, using an
                 // ordinal, case-sensitive test. Nome "Acme Ltda" with NomeFantasia "Acme" stays
                 // "Acme Ltda - 007". NomeFantasia "Loja" gives "Acme Ltda - 007 (Loja)".
-                if ( !Nome.Contains( NomeFantasia ) ) retorno += $" ({ NomeFantasia })";
+                if ( !String.IsNullOrEmpty( NomeFantasia ) && !( Nome ?? String.Empty ).Contains( NomeFantasia ) ) retorno += $" ({ NomeFantasia })";
                 return retorno;
             }
         }
