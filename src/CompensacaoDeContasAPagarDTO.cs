@@ -855,6 +855,8 @@ namespace DataTransfer.DTO
             get
             {
                 // The sum of ValorParaPagamento over all settled items. An empty list gives 0.
+                if (this.Baixas == null)
+                    return 0;
                 return this.Baixas.Sum<Baixa>((Func<Baixa, Decimal>)(b => b.ValorParaPagamento));
             }
         }
