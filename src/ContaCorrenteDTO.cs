@@ -633,6 +633,10 @@ namespace DataTransfer.DTO {
 
         public static void Copia(ContaCorrenteDTO origem, ContaCorrenteDTO destino) {
             destino.Aceite = origem.Aceite;
+            destino.CobrancaRegistrada = origem.CobrancaRegistrada;
+            destino.AceitarRepeticaoDeSequenciaDeRetorno = origem.AceitarRepeticaoDeSequenciaDeRetorno;
+            destino.AceitarRepeticaoDeNomeDeRetorno = origem.AceitarRepeticaoDeNomeDeRetorno;
+            destino.IdsUsuariosAutorizados = origem.IdsUsuariosAutorizados == null ? null : new System.Collections.Generic.List<int>(origem.IdsUsuariosAutorizados);
             destino.ClassificacaoDaContaContabil = origem.ClassificacaoDaContaContabil;
             destino.CodigoAgencia = origem.CodigoAgencia;
             destino.CodigoDaCarteiraDeCobranca = origem.CodigoDaCarteiraDeCobranca;
@@ -683,12 +687,17 @@ namespace DataTransfer.DTO {
             var dia = this.DiaDeVencimento <= ultimoDiaDoMes ? this.DiaDeVencimento.Value : ultimoDiaDoMes;
             var vencimento = new System.DateTime(dataBase.Year, dataBase.Month, dia);
             if (vencimento < dataBase) {
-                vencimento = vencimento.AddMonths(1);
+                vencimento = this.AjustaDiaDeVencimento(vencimento.AddMonths(1));
             }
             if (Infra.TypeExtension.MyDate.DiferencaEmDias(dataBase, vencimento) < diasDeCarencia) {
-                return vencimento.AddMonths(1);
+                return this.AjustaDiaDeVencimento(vencimento.AddMonths(1));
             }
             return vencimento;
+        }
+
+        private System.DateTime AjustaDiaDeVencimento(System.DateTime data) {
+            var ultimoDia = System.DateTime.DaysInMonth(data.Year, data.Month);
+            return new System.DateTime(data.Year, data.Month, System.Math.Min(this.DiaDeVencimento.Value, ultimoDia));
         }
 
         [System.CodeDom.Compiler.GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
