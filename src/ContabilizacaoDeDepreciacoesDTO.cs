@@ -121,8 +121,12 @@ namespace DataTransfer.DTO
                     return null;
                 }
                 // The first day of the chosen month, e.g. year 2020 and month 3 give 1 March 2020.
-                // The DateTime constructor throws while the month is still 0 or the year is 0, the
-                // defaults.
+                // While the month or the year is still 0, the defaults, no date exists and null is
+                // returned.
+                if (this.MesDeReferencia == 0 || this.AnoDeReferencia == 0)
+                {
+                    return null;
+                }
                 return new DateTime(this.AnoDeReferencia, this.MesDeReferencia, 1);
             }
         }
