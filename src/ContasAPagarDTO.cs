@@ -358,6 +358,7 @@ namespace DataTransfer.DTO
                 destino.DataDoUltimoPagamento = origem.DataDoUltimoPagamento;
                 destino.DataEmissao = origem.DataEmissao;
                 destino.DataFluxoDeCaixa = origem.DataFluxoDeCaixa;
+                destino.DataVencimento = origem.DataVencimento;
                 destino.FormaDeCobranca = origem.FormaDeCobranca;
                 destino.HistoricoLCDPR = origem.HistoricoLCDPR;
                 destino.Id = origem.Id;
