@@ -219,8 +219,8 @@ namespace DataTransfer.DTO
             public decimal ValorDoSaldoDevedor { get; set; }
 
             /// <summary>
-            /// This copies every field except IsPagarAmortizacao and IsPagarJuros, so a clone
-            /// carries the default false for both flags.
+            /// This copies every field, including IsPagarAmortizacao and IsPagarJuros, so a clone
+            /// keeps the payment flags of the source.
             /// </summary>
             public static void Copia(ParcelaDTO origem, ParcelaDTO destino)
             {
@@ -228,6 +228,8 @@ namespace DataTransfer.DTO
                 destino.DiasTranscorridos = origem.DiasTranscorridos;
                 destino.Id = origem.Id;
                 destino.IdContrato = origem.IdContrato;
+                destino.IsPagarAmortizacao = origem.IsPagarAmortizacao;
+                destino.IsPagarJuros = origem.IsPagarJuros;
                 destino.PercentagemDeJuros = origem.PercentagemDeJuros;
                 destino.Sequencia = origem.Sequencia;
                 destino.ValorDaAmortizacao = origem.ValorDaAmortizacao;
