@@ -330,16 +330,16 @@ namespace DataTransfer.DTO {
         /// <param name="destino">O objeto de destino.</param>
         public static void Copia(ContratoDeMutuoDTO origem, ContratoDeMutuoDTO destino) {
             destino.Ativo = origem.Ativo;
-            // Cedente, Favorecido and both ledger accounts must be non-null on origem or Copia
-            // throws; only the payments account may be null.
-            destino.Cedente = origem.Cedente.Clona();
-            destino.ContaContabilDoCedente = origem.ContaContabilDoCedente.Clona();
-            destino.ContaContabilDoFavorecido = origem.ContaContabilDoFavorecido.Clona();
+            // Cedente, Favorecido and both ledger accounts may still be unset on origem; a null
+            // is carried over as null.
+            destino.Cedente = origem.Cedente == null ? null : origem.Cedente.Clona();
+            destino.ContaContabilDoCedente = origem.ContaContabilDoCedente == null ? null : origem.ContaContabilDoCedente.Clona();
+            destino.ContaContabilDoFavorecido = origem.ContaContabilDoFavorecido == null ? null : origem.ContaContabilDoFavorecido.Clona();
             // Optional when payments are not allowed, so null is carried over as null.
             destino.ContaCorrentePagamentos = origem.ContaCorrentePagamentos == null ? null : origem.ContaCorrentePagamentos.Clona();
             // Goes through the setter, which marks the copy as UTC again.
             destino.Data = origem.Data;
-            destino.Favorecido = origem.Favorecido.Clona();
+            destino.Favorecido = origem.Favorecido == null ? null : origem.Favorecido.Clona();
             destino.Id = origem.Id;
             destino.IdCedente = origem.IdCedente;
             destino.IdContaContabilCedente = origem.IdContaContabilCedente;
