@@ -55,6 +55,7 @@ namespace DataTransfer.IntegracaoFrotas
       public decimal ValorServicos { get; set; }
     }
 
+    [DataContract]
     public class NotaFiscalDTO
     {
       [DataMember(Order = 0)]
