@@ -116,14 +116,15 @@ namespace DataTransfer.DTO
             public decimal InclusaoEfetivaKgTotal { get; set; }
 
             /// <summary>
-            /// IdBatelada is not copied, so the destination keeps its own value and a clone always
-            /// has 0. Medicamento is deep-copied, so a null Medicamento on the source throws.
+            /// IdBatelada is copied along with the other values. Medicamento is deep-copied, so a
+            /// null Medicamento on the source throws.
             /// </summary>
             public static void Copia(MedicamentoDosadoDTO origem, MedicamentoDosadoDTO destino)
             {
                 destino.DoseMgPorKgPV = origem.DoseMgPorKgPV;
                 destino.Id = origem.Id;
                 destino.IdDosagem = origem.IdDosagem;
+                destino.IdBatelada = origem.IdBatelada;
                 destino.InclusaoEfetivaKgTotal = origem.InclusaoEfetivaKgTotal;
                 destino.InclusaoKgPorTon = origem.InclusaoKgPorTon;
                 destino.InclusaoKgTotal = origem.InclusaoKgTotal;
