@@ -205,6 +205,7 @@ namespace DataTransfer.DTO
             destino.CodigoRegimeTributario       = origem.CodigoRegimeTributario      ;
             destino.SenhaWebServiceNFSe          = origem.SenhaWebServiceNFSe         ;
             destino.SerieNFServicos              = origem.SerieNFServicos             ;
+            destino.SiglaDoEstado                = origem.SiglaDoEstado               ;
             // Situacao's setter sets Ativa again from "ATIVA"/"INATIVA". This gives the same
             // result as copying Ativa directly.
             destino.Situacao                     = origem.Situacao                    ;
@@ -224,12 +225,12 @@ namespace DataTransfer.DTO
 
             foreach(EmpresaDTO.Endereco enderecoDeOrigem in origem.Enderecos)
             {
-                // A source address with no matching Id is added as the same instance, so the
-                // source and destination lists then share that object.
+                // A source address with no matching Id is added as a new copy, so the
+                // source and destination lists do not share that object.
                 if(!destinoEnderecos.ContainsKey(enderecoDeOrigem.Id))
                 {
                     // endereco só existe na origem
-                    destino.Enderecos.Add(enderecoDeOrigem);
+                    destino.Enderecos.Add(enderecoDeOrigem.Clona());
                 }
                 else
                 {
@@ -252,7 +253,7 @@ namespace DataTransfer.DTO
             EmpresaDTO retornoDoMetodo = new EmpresaDTO();
             // Copia indexes and clears destino.Enderecos, so the clone needs a list before the
             // call. Because that list starts empty, every source address is added to the clone as
-            // the same instance.
+            // a new copy.
             retornoDoMetodo.Enderecos = new List<EmpresaDTO.Endereco>();
             EmpresaDTO.Copia(this, retornoDoMetodo);
             return retornoDoMetodo;
