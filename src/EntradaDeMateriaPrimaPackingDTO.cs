@@ -42,6 +42,8 @@ namespace DataTransfer.DTO
 			destino.Id = origem.Id;
 			destino.IdOrdemDeProducao = origem.IdOrdemDeProducao;
 			destino.IdOrigem = origem.IdOrigem;
+			destino.NomeLavouraDeOrigem = origem.NomeLavouraDeOrigem;
+			destino.ValorUnitarioDoProduto = origem.ValorUnitarioDoProduto;
 			destino.NumeroDeContentores = origem.NumeroDeContentores;
 			destino.PesoMedioPorContentor = origem.PesoMedioPorContentor;
 			destino.PesoLiquidoTotal = origem.PesoLiquidoTotal;
