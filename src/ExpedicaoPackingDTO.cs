@@ -36,6 +36,7 @@ namespace DataTransfer.DTO {
         public static void Copia(ExpedicaoPackingDTO origem, ExpedicaoPackingDTO destino) {
             destino.Id = origem.Id;
             destino.DataDeEmissao = origem.DataDeEmissao;
+            destino.IdOrdemDeProducao = origem.IdOrdemDeProducao;
             destino.IdPackingHouseDeOrigem = origem.IdPackingHouseDeOrigem;
             destino.NomeDaPackingHouseDeOrigem = origem.NomeDaPackingHouseDeOrigem;
             destino.IdArmazemDeDestino = origem.IdArmazemDeDestino;
@@ -65,6 +66,7 @@ namespace DataTransfer.DTO {
 
             public static void Copia(PalletDTO origem, PalletDTO destino) {
                 destino.Id = origem.Id;
+                destino.IdExpedicao = origem.IdExpedicao;
                 destino.NumeroDoPallet = origem.NumeroDoPallet;
                 destino.DescricaoDoProduto = origem.DescricaoDoProduto;
                 destino.Volume = origem.Volume;
