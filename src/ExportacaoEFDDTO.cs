@@ -181,6 +181,7 @@ namespace DataTransfer.DTO {
             destino.IdInscricaoEstadual = origem.IdInscricaoEstadual;
             destino.IdEmpresa = origem.IdEmpresa;
             destino.IsIncluirBlocoK = origem.IsIncluirBlocoK;
+            destino.CodigoFinalidade = origem.CodigoFinalidade;
             // The destination gets a new list, so later edits to either record's entries do not
             // show in the other. A null list stays null.
             destino.Lancamentos = origem.Lancamentos?.ToList();
