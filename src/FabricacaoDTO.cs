@@ -233,9 +233,9 @@ namespace DataTransfer.DTO
                 destino.DataDeValidade = origem.DataDeValidade;
                 destino.Id = origem.Id;
                 destino.Numero = origem.Numero;
-                // Unlike the other copies, this gives the clone its own array. It throws if
-                // TimeStamp is null, so a lot that has never been saved cannot be cloned.
-                destino.TimeStamp = origem.TimeStamp.ToArray();
+                // Unlike the other copies, this gives the clone its own array. A null TimeStamp,
+                // as on a lot that has never been saved, stays null.
+                destino.TimeStamp = origem.TimeStamp?.ToArray();
             }
             public LoteDTO Clona()
             {
