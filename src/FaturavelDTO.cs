@@ -962,6 +962,8 @@ namespace DataTransfer.DTO
 			destino.ValorRetencoes = origem.ValorRetencoes;
 			destino.Observacoes = origem.Observacoes;
 			destino.ValorAjuste = origem.ValorAjuste;
+			destino.NumeroDaOS = origem.NumeroDaOS;
+			destino.DadosParaND = origem.DadosParaND;
 		}
 
 		public FaturavelDTO Clona()
