@@ -200,9 +200,9 @@ namespace DataTransfer.DTO
 			this.TimeStamp = null;
 			this.DataAtualizacao = null;
 			this.DataExclusao = null;
-			// Throws NullReferenceException when Aplicacoes was never assigned; an empty list is
+			// Skips the lines when Aplicacoes was never assigned; an empty list is
 			// fine and just leaves no lines to reset.
-			foreach (var aplicacao in this.Aplicacoes)
+			foreach (var aplicacao in this.Aplicacoes ?? new List<Aplicacao>())
 			{
 				// Each line also drops its link to this record, because the new record's Id is
 				// only known after it is saved.
