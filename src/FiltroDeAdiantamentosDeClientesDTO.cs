@@ -103,13 +103,15 @@ namespace DataTransfer.DTO
         #region Métodos
 
         /// <summary>
-        /// Copies only DataDeReferencia and IsOmitirClientesSemSaldo, so both limit dates stay null
-        /// on a new destination. Each copied value goes through its setter and raises
+        /// Copies DataDeReferencia, both limit dates and IsOmitirClientesSemSaldo.
+        /// Each copied value goes through its setter and raises
         /// PropertyChanged on destino when it differs.
         /// </summary>
         public static void Copia(FiltroDeAdiantamentosDeClientesDTO origem, FiltroDeAdiantamentosDeClientesDTO destino)
         {
             destino.DataDeReferencia = origem.DataDeReferencia;            
+            destino.DataLimiteDeAdiantamento = origem.DataLimiteDeAdiantamento;
+            destino.DataLimiteDeBaixa = origem.DataLimiteDeBaixa;
             destino.IsOmitirClientesSemSaldo = origem.IsOmitirClientesSemSaldo;            
         }
 
