@@ -99,8 +99,8 @@ namespace DataTransfer.DTO
         }
 
         /// <summary>
-        /// Copies only the periods and the user id lists; the IsFiltrar flags are left as they are
-        /// on the destination, so a clone starts with every flag false.
+        /// Copies the IsFiltrar flags, the periods and the user id lists, so a clone filters by the
+        /// same criteria as its source.
         /// </summary>
         public static void Copia(
             FiltroDeAutorizacoesDeLancamentoForaDoPrazoDTO origem,
@@ -114,6 +114,12 @@ namespace DataTransfer.DTO
             destino.PeriodoDeCriacao = origem.PeriodoDeCriacao.Clone();
             destino.PeriodoDeReferencia = origem.PeriodoDeReferencia.Clone();
             destino.PeriodoDeVigencia = origem.PeriodoDeVigencia.Clone();
+            destino.IsFiltrarPeriodoDeReferencia = origem.IsFiltrarPeriodoDeReferencia;
+            destino.IsFiltrarPeriodoDeVigencia = origem.IsFiltrarPeriodoDeVigencia;
+            destino.IsFiltrarPeriodoDeCriacao = origem.IsFiltrarPeriodoDeCriacao;
+            destino.IsFiltrarPeriodoDeCancelamento = origem.IsFiltrarPeriodoDeCancelamento;
+            destino.IsFiltrarUsuarios = origem.IsFiltrarUsuarios;
+            destino.IsFiltrarUsuariosCriadores = origem.IsFiltrarUsuariosCriadores;
         }
 
         public FiltroDeAutorizacoesDeLancamentoForaDoPrazoDTO Clona()
