@@ -40,7 +40,7 @@ namespace DataTransfer.DTO
             // Tipos holds strings, and the strings are shared between the copies. Strings are
             // immutable, so that causes no aliasing.
             destino.Tipos = origem.Tipos?.ToList();
-            destino.Periodo = origem.Periodo.Clone();
+            destino.Periodo = origem.Periodo?.Clone();
         }
         /// <summary>
         /// Clona returns a detached copy made through Copia.
