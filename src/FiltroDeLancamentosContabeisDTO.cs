@@ -129,8 +129,8 @@ namespace DataTransfer.DTO
 
         /// <summary>
         /// Copies every field into an existing destino and raises its notifications. IdsEmpresas is
-        /// copied into a new list so the two filters do not share it. ToList throws if
-        /// origem.IdsEmpresas is null.
+        /// copied into a new list so the two filters do not share it. A null
+        /// origem.IdsEmpresas is copied as null.
         /// </summary>
         public static void Copia(FiltroDeLancamentosContabeisDTO origem, FiltroDeLancamentosContabeisDTO destino)
         {
@@ -139,7 +139,7 @@ namespace DataTransfer.DTO
             destino.DataInicial = origem.DataInicial;
             destino.IsConsiderarDataFinal = origem.IsConsiderarDataFinal;
             destino.IsConsiderarDataInicial = origem.IsConsiderarDataInicial;
-            destino.IdsEmpresas = origem.IdsEmpresas.ToList();
+            destino.IdsEmpresas = origem.IdsEmpresas == null ? null : origem.IdsEmpresas.ToList();
         }
 
         /// <summary>
