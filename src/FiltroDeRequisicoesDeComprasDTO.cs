@@ -103,12 +103,12 @@ namespace DataTransfer.DTO
 			destino.IsFiltrarSituacoesDasCompras = origem.IsFiltrarSituacoesDasCompras;
 			destino.IsFiltrarSituacoesDasEntregas = origem.IsFiltrarSituacoesDasEntregas;
 			destino.IsFiltrarSituacoesDasRequisicoes = origem.IsFiltrarSituacoesDasRequisicoes;
-			// Throws when origem.IdsEmpresas is null, while a null IdsCentrosDeCustos becomes an
+			// A null IdsEmpresas or a null IdsCentrosDeCustos becomes an
 			// empty list.
-			destino.IdsEmpresas = origem.IdsEmpresas.ToList();
+			destino.IdsEmpresas = origem.IdsEmpresas == null ? new List<int>() : origem.IdsEmpresas.ToList();
 			destino.IdsCentrosDeCustos = origem.IdsCentrosDeCustos == null ? new List<int>() : origem.IdsCentrosDeCustos.ToList();
-			// Throws when origem.PeriodoDeEmissao is null.
-			destino.PeriodoDeEmissao = origem.PeriodoDeEmissao.Clone();
+			// A null origem.PeriodoDeEmissao stays null.
+			destino.PeriodoDeEmissao = origem.PeriodoDeEmissao?.Clone();
 			destino.IsConsiderarAguardandoSolicitacaoDePreAprovacao = origem.IsConsiderarAguardandoSolicitacaoDePreAprovacao;
 			destino.IsConsiderarAguardandoPreAprovacao = origem.IsConsiderarAguardandoPreAprovacao;
 			destino.IsConsiderarAguardandoAprovacao = origem.IsConsiderarAguardandoAprovacao;
