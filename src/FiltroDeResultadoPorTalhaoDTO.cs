@@ -16,8 +16,8 @@ namespace DataTransfer.DTO
         public List<int> IdsTalhoes { get; set; }
 
         /// <summary>
-        /// The two IsFiltrar flags are not copied, so a destination keeps its own flag values and a
-        /// clone starts with both false.
+        /// The two IsFiltrar flags are not copied, so a destination keeps its own flag values; Clona
+        /// copies the flags itself.
         /// </summary>
         public static void Copia(FiltroDeResultadoPorTalhaoDTO origem, FiltroDeResultadoPorTalhaoDTO destino)
         {
@@ -33,6 +33,8 @@ namespace DataTransfer.DTO
         {
             var filtro = new FiltroDeResultadoPorTalhaoDTO();
             Copia(this, filtro);
+            filtro.IsFiltrarFazendas = IsFiltrarFazendas;
+            filtro.IsFiltrarTalhoes = IsFiltrarTalhoes;
             return filtro;
         }
     }
