@@ -39,7 +39,7 @@ namespace DataTransfer.DTO
             destino.IdsFornecedores = origem.IdsFornecedores?.ToList();
 
             // Cloned so that editing the copy's entry period leaves the source unchanged.
-            destino.PeriodoDeEntrada = origem.PeriodoDeEntrada.Clone();
+            destino.PeriodoDeEntrada = origem.PeriodoDeEntrada?.Clone();
 
             destino.IsIncluirOrdensComSaldoAPagar = origem.IsIncluirOrdensComSaldoAPagar;
             destino.IsIncluirOrdensSemSaldoAPagar = origem.IsIncluirOrdensSemSaldoAPagar;
