@@ -94,7 +94,7 @@ namespace DataTransfer.DTO
         /// <summary>
         /// Copies into an existing instance; the lists are copied with ToList so the two filters
         /// never share them. Both lists must be non-null or ToList throws.
-        /// IncluirTermosDeAberturaEEncerramento is not copied.
+        /// IncluirTermosDeAberturaEEncerramento is copied as well.
         /// </summary>
         public static void Copia(FiltroDoLivroRazaoIRPFDTO origem, FiltroDoLivroRazaoIRPFDTO destino)
         {
@@ -102,6 +102,7 @@ namespace DataTransfer.DTO
             destino.DataFinal = origem.DataFinal;
             destino.IdsEmpresas = origem.IdsEmpresas.ToList();
             destino.IdsContas = origem.IdsContas.ToList();
+            destino.IncluirTermosDeAberturaEEncerramento = origem.IncluirTermosDeAberturaEEncerramento;
         }
 
         /// <summary>
