@@ -806,6 +806,7 @@ namespace DataTransfer.DTO
 
             destino.IdUnidadeDeMedidaTributavel = origem.IdUnidadeDeMedidaTributavel;
             destino.IdClasseDeIngrediente = origem.IdClasseDeIngrediente;
+            destino.CustoUnitarioEstimado = origem.CustoUnitarioEstimado;
 
             destino.InfoCombustivel = origem.InfoCombustivel?.Clona();
             destino.InfoInsumo = origem.InfoInsumo?.Clona();
