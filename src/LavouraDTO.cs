@@ -139,6 +139,7 @@ namespace DataTransfer.DTO
             destino.IdTalhao = origem.IdTalhao;
             destino.NomeCultura = origem.NomeCultura;
             destino.NomeDaFazenda = origem.NomeDaFazenda;
+            destino.NomeTalhao = origem.NomeTalhao;
             destino.NomeVariedade = origem.NomeVariedade;
             destino.NumeroDaInscricaoEstadual = origem.NumeroDaInscricaoEstadual;
             destino.OrdemDePlantio = origem.OrdemDePlantio;
