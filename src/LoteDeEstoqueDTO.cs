@@ -71,8 +71,8 @@ namespace DataTransfer.DTO
         }
 
         /// <summary>
-        /// DataDeValidade passes through its setter again. TimeStamp is copied into a new array and
-        /// throws if the source TimeStamp is null.
+        /// DataDeValidade passes through its setter again. TimeStamp is copied into a new array, or
+        /// stays null if the source TimeStamp is null.
         /// </summary>
         public static void Copia(LoteDeEstoqueDTO origem, LoteDeEstoqueDTO destino)
         {
@@ -81,7 +81,7 @@ namespace DataTransfer.DTO
             destino.IdItemDeEstoque = origem.IdItemDeEstoque;
             destino.NomeDoItemDeEstoque = origem.NomeDoItemDeEstoque;
             destino.Numero = origem.Numero;
-            destino.TimeStamp = origem.TimeStamp.ToArray();
+            destino.TimeStamp = origem.TimeStamp?.ToArray();
         }
 
         /// <summary>
