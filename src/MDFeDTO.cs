@@ -363,11 +363,11 @@ namespace DataTransfer.DTO
             public string NumeroDaApolice { get; set; }
             public string Averbacoes { get; set; }
             /// <summary>
-            /// This splits on '\n' only, so CRLF text keeps a trailing '\r' on each entry. Blank
-            /// lines become empty entries. Null or whitespace text yields an empty list, never
+            /// This splits on '\r' and '\n', so CRLF text leaves no trailing '\r' on entries. Blank
+            /// lines are dropped. Null or whitespace text yields an empty list, never
             /// null.
             /// </summary>
-            public List<string> AverbacoesAsList { get { return !string.IsNullOrWhiteSpace(Averbacoes) ? Averbacoes.Split('\n').ToList() : new List<string>(); } }
+            public List<string> AverbacoesAsList { get { return !string.IsNullOrWhiteSpace(Averbacoes) ? Averbacoes.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList() : new List<string>(); } }
         }
 
         [AddINotifyPropertyChangedInterface]
