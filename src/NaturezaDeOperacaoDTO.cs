@@ -70,8 +70,7 @@ namespace DataTransfer.DTO
 		public string InformacoesAdicionaisFisco { get; set; }
 
 		/// <summary>
-		/// Copia clones Retencoes and RegrasDeContabilizacao but not ParametrosIbsCbs, so a clone
-		/// made by Clona has ParametrosIbsCbs null.
+		/// Copia clones Retencoes, RegrasDeContabilizacao and ParametrosIbsCbs.
 		/// </summary>
 		public List<RetencaoDTO> Retencoes { get; set; }
 		public List<RegraDeContabilizacaoDTO> RegrasDeContabilizacao { get; set; }
@@ -89,12 +88,11 @@ namespace DataTransfer.DTO
 			public ContaContabilDTO ContaDebito { get; set; }
 
 			/// <summary>
-			/// ContaDebito is cloned without a null check, so a retention with no debit account
-			/// makes this throw.
+			/// ContaDebito is cloned when present and left null when absent.
 			/// </summary>
 			public static void Copia(RetencaoDTO origem, RetencaoDTO destino)
 			{
-				destino.ContaDebito = origem.ContaDebito.Clona();
+				destino.ContaDebito = origem.ContaDebito?.Clona();
 				destino.Id = origem.Id;
 				destino.IdNaturezaDeOperacao = origem.IdNaturezaDeOperacao;
 				destino.Nome = origem.Nome;
@@ -289,23 +287,20 @@ namespace DataTransfer.DTO
 
 		/// <summary>
 		/// Picks the rule by precedence: first one for the product, then one for the stock group,
-		/// then the generic rule with neither set. A null id also matches rules whose product or
-		/// group is missing, so with idItemDeEstoque null the first step returns the first rule
-		/// that has no product. For example, with rules [group 5, generic] and arguments (null, 7),
-		/// the group-5 rule is returned. RegrasDeContabilizacao must not be null.
+		/// then the generic rule with neither set. A null id matches no product or group rule.
+		/// RegrasDeContabilizacao must not be null.
 		/// </summary>
 		public RegraDeContabilizacaoDTO ObtemRegraDeContabilizacao(int? idItemDeEstoque, int? idGrupoDeEstoque)
 		{
-			return RegrasDeContabilizacao.FirstOrDefault(r => r.Produto?.Id == idItemDeEstoque)
-				?? RegrasDeContabilizacao.FirstOrDefault(r => r.GrupoDeEstoque?.Id == idGrupoDeEstoque)
+			return RegrasDeContabilizacao.FirstOrDefault(r => idItemDeEstoque != null && r.Produto?.Id == idItemDeEstoque)
+				?? RegrasDeContabilizacao.FirstOrDefault(r => idGrupoDeEstoque != null && r.GrupoDeEstoque?.Id == idGrupoDeEstoque)
 				?? RegrasDeContabilizacao.FirstOrDefault(r => r.GrupoDeEstoque?.Id == null && r.Produto?.Id == null);
 		}
 
 		public ParametroIbsCbsDTO ObtemParametroIbsCbs(int? idItemDeEstoque, int? idGrupoDeEstoque)
 		{
 			// With both ids null, only a parameter that has neither product nor group is accepted;
-			// this stops the lookups below from taking the first entry that merely lacks a
-			// product.
+			// this takes the generic parameter directly.
 			if (idItemDeEstoque == null && idGrupoDeEstoque == null)
 			{
 				return ParametrosIbsCbs.FirstOrDefault(p => p.GrupoDeEstoque?.Id == null && p.Produto?.Id == null);
@@ -313,10 +308,9 @@ namespace DataTransfer.DTO
 
 			// Product match first, then group match. There is no generic fallback here, so an item
 			// whose product and group have no parameter gets null even when a generic parameter
-			// exists. One null id still matches entries missing that field, as in
-			// ObtemRegraDeContabilizacao.
-			return ParametrosIbsCbs.FirstOrDefault(p => p.Produto?.Id == idItemDeEstoque)
-				?? ParametrosIbsCbs.FirstOrDefault(p => p.GrupoDeEstoque?.Id == idGrupoDeEstoque);
+			// exists. A null id matches no product or group entry, as in ObtemRegraDeContabilizacao.
+			return ParametrosIbsCbs.FirstOrDefault(p => idItemDeEstoque != null && p.Produto?.Id == idItemDeEstoque)
+				?? ParametrosIbsCbs.FirstOrDefault(p => idGrupoDeEstoque != null && p.GrupoDeEstoque?.Id == idGrupoDeEstoque);
 		}
 
 		#endregion Métodos
@@ -360,15 +354,15 @@ namespace DataTransfer.DTO
 			destino.CodigoBeneficioFiscalUF = origem.CodigoBeneficioFiscalUF;
 			destino.InformacoesAdicionaisFisco = origem.InformacoesAdicionaisFisco;
 
-			// Both lists are projected into new lists of cloned items; a null list in the source
-			// throws.
+			// The rule and retention lists are projected into new lists of cloned items; a null one
+			// in the source throws. A null ParametrosIbsCbs stays null.
 			destino.RegrasDeContabilizacao = origem.RegrasDeContabilizacao.Select(r => r.Clona()).ToList();
 			destino.Retencoes = origem.Retencoes.Select(r => r.Clona()).ToList();
+			destino.ParametrosIbsCbs = origem.ParametrosIbsCbs?.Select(p => p.Clona()).ToList();
 		}
 
 		/// <summary>
-		/// Deep copy through Copia; it carries the same limits on null lists and on
-		/// ParametrosIbsCbs.
+		/// Deep copy through Copia; it carries the same limits on null lists.
 		/// </summary>
 		public NaturezaDeOperacaoDTO Clona()
 		{
