@@ -1350,7 +1350,7 @@ namespace DataTransfer.DTO
             {
                 var locais = string.Empty;
 
-                foreach (var local in this.Itens.Where(item => item.NomeDoLocalDeArmazenagem != null).Select(item => item.NomeDoLocalDeArmazenagem).Distinct().ToList())
+                foreach (var local in (this.Itens ?? Enumerable.Empty<ItemDTO>()).Where(item => item.NomeDoLocalDeArmazenagem != null).Select(item => item.NomeDoLocalDeArmazenagem).Distinct().ToList())
                 {
                     locais += (locais.Length > 0 ? ", " : "") + local;
                 }
@@ -1365,7 +1365,7 @@ namespace DataTransfer.DTO
             {
                 var ordensDeCompra = string.Empty;
 
-                foreach (var ordemDeCompra in this.Itens.Where(item => item.IdOrdemDeCompra != 0).Select(item => item.IdOrdemDeCompra).Distinct().ToList())
+                foreach (var ordemDeCompra in (this.Itens ?? Enumerable.Empty<ItemDTO>()).Where(item => item.IdOrdemDeCompra != 0).Select(item => item.IdOrdemDeCompra).Distinct().ToList())
                 {
                     ordensDeCompra += (ordensDeCompra.Length > 0 ? ", " : "") + Convert.ToString(ordemDeCompra);
                 }
@@ -1380,7 +1380,7 @@ namespace DataTransfer.DTO
             {
                 var pedidos = string.Empty;
 
-                foreach (var pedido in this.Itens.Where(item => !string.IsNullOrEmpty(item.NumeroDoPedido)).Select(item => item.NumeroDoPedido).Distinct().ToList())
+                foreach (var pedido in (this.Itens ?? Enumerable.Empty<ItemDTO>()).Where(item => !string.IsNullOrEmpty(item.NumeroDoPedido)).Select(item => item.NumeroDoPedido).Distinct().ToList())
                 {
                     pedidos += (pedidos.Length > 0 ? ", " : "") + pedido;
                 }
@@ -1483,7 +1483,7 @@ namespace DataTransfer.DTO
             {
                 var pesoLiquido = 0;
 
-                foreach (var item in this.Itens)
+                foreach (var item in this.Itens ?? Enumerable.Empty<ItemDTO>())
                 {
                     if (item.FatorDeConversaoParaKg != null && item.FatorDeConversaoParaKg != decimal.Zero)
                     {
@@ -1515,7 +1515,7 @@ namespace DataTransfer.DTO
         {
             get
             {
-                return this.Itens.Any(i => i.IdMoedaDaOrdemDeCompra.HasValue && i.IdMoedaDaOrdemDeCompra.Value != (int)MoedaVO.Real);
+                return this.Itens != null && this.Itens.Any(i => i.IdMoedaDaOrdemDeCompra.HasValue && i.IdMoedaDaOrdemDeCompra.Value != (int)MoedaVO.Real);
             }
         }
 
@@ -1523,7 +1523,7 @@ namespace DataTransfer.DTO
         {
             get
             {
-                return this.Itens.Sum(i => i.ValorNaoReembolsavel);
+                return this.Itens == null ? decimal.Zero : this.Itens.Sum(i => i.ValorNaoReembolsavel);
             }
         }
 
@@ -1631,7 +1631,7 @@ namespace DataTransfer.DTO
         {
             get
             {
-                return this.Itens
+                return (this.Itens ?? Enumerable.Empty<ItemDTO>())
                     .Where(i => (i.Destino == "Manutenção corretiva de ativo fixo" || i.Destino == "Manutenção preventiva de ativo fixo") && i.ItemDeImobilizado != null)
                         .ToList();
             } 
