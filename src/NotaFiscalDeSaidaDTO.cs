@@ -1030,7 +1030,7 @@ namespace DataTransfer.DTO
                 destino.Numero = origem.Numero;
                 // ToArray gives the copy its own buffer, so changing bytes on one lot never shows
                 // through on the other.
-                destino.TimeStamp = origem.TimeStamp.ToArray();
+                destino.TimeStamp = origem.TimeStamp?.ToArray();
             }
 
             public LoteDTO Clona()
