@@ -913,6 +913,7 @@ namespace DataTransfer.DTO
             destino.IdUsuario = origem.IdUsuario;
             destino.MotivoCancelamento = origem.MotivoCancelamento;
             destino.NomeDaCultura = origem.NomeDaCultura;
+            destino.NomeDaFaseDaCultura = origem.NomeDaFaseDaCultura;
             destino.NomeDaFazenda = origem.NomeDaFazenda;
             destino.NomeDaOperacao = origem.NomeDaOperacao;
             destino.NomeDoCoordenadorDeCampo = origem.NomeDoCoordenadorDeCampo;
@@ -936,31 +937,19 @@ namespace DataTransfer.DTO
             destino.TipoDeBico = origem.TipoDeBico;
             destino.UnidadeDePressao = origem.UnidadeDePressao;
             // Each collection gets a new list with cloned items, so edits to the copy never reach
-            // the source's items. The setter fires while the list is still empty, so listeners
-            // notified here see no items yet, and no further notification follows the Adds.
-            destino.Operadores = new List<Operador>();
-            foreach (Operador operador in origem.Operadores)
-                destino.Operadores.Add(operador.Clona());
-            destino.Maquinas = new List<Maquina>();
-            foreach (Maquina maquina in origem.Maquinas)
-                destino.Maquinas.Add(maquina.Clona());
-            destino.Lavouras = new List<Lavoura>();
-            // CodigosDosTalhoes and NomesDosTalhoes were announced when the empty list was
-            // assigned. Listeners that read them at that moment get an empty string.
-            foreach (Lavoura lavoura in origem.Lavouras)
-                destino.Lavouras.Add(lavoura.Clona());
-            destino.Insumos = new List<Insumo>();
-            foreach (Insumo insumo in origem.Insumos)
-                destino.Insumos.Add(insumo.Clona());
-            destino.Apontamentos = new List<Apontamento>();
-            foreach (Apontamento apontamento in origem.Apontamentos)
-                destino.Apontamentos.Add(apontamento.Clona());
-            destino.ApontamentosDeMaoDeObra = new List<ApontamentoDeMaoDeObra>();
-            foreach (ApontamentoDeMaoDeObra apontamentoDeMaoDeObra in origem.ApontamentosDeMaoDeObra)
-                destino.ApontamentosDeMaoDeObra.Add(apontamentoDeMaoDeObra.Clona());
-            // Movimentos is copied item by item through Clona, like the other lists, but the
+            // the source's items. The setter fires only once the finished list is assigned, and a
+            // null source list gives a null list.
+            destino.Operadores = origem.Operadores?.Select(o => o.Clona()).ToList();
+            destino.Maquinas = origem.Maquinas?.Select(m => m.Clona()).ToList();
+            // CodigosDosTalhoes and NomesDosTalhoes are announced when the filled list is
+            // assigned.
+            destino.Lavouras = origem.Lavouras?.Select(l => l.Clona()).ToList();
+            destino.Insumos = origem.Insumos?.Select(i => i.Clona()).ToList();
+            destino.Apontamentos = origem.Apontamentos?.Select(a => a.Clona()).ToList();
+            destino.ApontamentosDeMaoDeObra = origem.ApontamentosDeMaoDeObra?.Select(a => a.Clona()).ToList();
+            // Movimentos is copied item by item through Clona, like the other lists, and the
             // notification fires only once the finished list is assigned.
-            destino.Movimentos = origem.Movimentos.Select(m => m.Clona()).ToList();
+            destino.Movimentos = origem.Movimentos?.Select(m => m.Clona()).ToList();
         }
         #endregion
 
