@@ -161,11 +161,10 @@ namespace DataTransfer.DTO
 
         private void normalizaMotoristas()
         {
-            // Items without a driver are skipped, so their HashDoMotorista keeps whatever value it
-            // already had.
-            foreach (var item in Itens.Where(i => i.NomeDoMotorista != null))
+            // Items without a driver get a null HashDoMotorista.
+            foreach (var item in Itens)
             {
-                item.HashDoMotorista = item.NomeDoMotorista.GetHashCode();
+                item.HashDoMotorista = (item.NomeDoMotorista == null) ? (int?)null : item.NomeDoMotorista.GetHashCode();
             }
 
             // The filter is on the hash, not the name. An item that has a hash but a null name
