@@ -149,6 +149,7 @@ namespace DataTransfer.DTO
                 destino.IdFornecedor = origem.IdFornecedor;
                 destino.IdOrdemDeServico = origem.IdOrdemDeServico;
                 destino.Medicao = origem.Medicao;
+                destino.NomeDoDepartamento = origem.NomeDoDepartamento;
                 destino.NomeDoFornecedor = origem.NomeDoFornecedor;
                 destino.NomeFantasiaDoCliente = origem.NomeFantasiaDoCliente;
                 destino.NomeFantasiaDoFornecedor = origem.NomeFantasiaDoFornecedor;
