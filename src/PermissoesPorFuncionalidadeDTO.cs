@@ -61,12 +61,13 @@ namespace DataTransfer.DTO
 
             /// <summary>
             /// Collects every descendant whose IdPerfil is above zero, at any depth; direct
-            /// children of this node are only included if they pass that filter inside the
+            /// children of this node are only included if they pass that filter, as in the
             /// recursion.
             /// </summary>
             public List<Permissao> PermissoesDeUltimoNivel()
             {
                 var resultado = new List<Permissao>();
+                resultado.AddRange(this.Permissoes.Where(p => p.IdPerfil > 0));
 
                 foreach (var p in this.Permissoes)
                 {
