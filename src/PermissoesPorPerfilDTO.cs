@@ -53,6 +53,10 @@ namespace DataTransfer.DTO
 
                 foreach (var p in this.Permissoes)
                 {
+                    if (p.Permissoes.Any() == false)
+                    {
+                        resultado.Add(p);
+                    }
                     resultado.AddRange(this.permissoesDeUltimoNivel(p));
                 }
 
