@@ -644,10 +644,10 @@ namespace DataTransfer.DTO
                 // AreaDaLavoura.Value throws InvalidOperationException when IdLavoura is set but
                 // the area is null. The variety is optional and adds its own " - " only when it is
                 // not null. Example: year "2023", Safra "24", plot "T1", variety "X", culture
-                // "Soja", area 12.5 give "2023-24 - T1 -  - XSoja - 12.50 ha", with the decimal
+                // "Soja", area 12.5 give "2023-24 - T1 - Soja - X - 12.50 ha", with the decimal
                 // mark taken from the current culture.
                 if (IdLavoura.HasValue)
-                    return String.Format("{0}-{1} - {2} - {3}{4} - {5:##0.00} ha", NomeDoAnoAgricola, Safra, CodigoDoTalhao, NomeDaVariedade == null ? String.Empty : " - " + NomeDaVariedade, NomeDaCultura, AreaDaLavoura.Value);
+                    return String.Format("{0}-{1} - {2} - {4}{3} - {5:##0.00} ha", NomeDoAnoAgricola, Safra, CodigoDoTalhao, NomeDaVariedade == null ? String.Empty : " - " + NomeDaVariedade, NomeDaCultura, AreaDaLavoura.Value);
                 else
                     return String.Empty;
             }
