@@ -391,12 +391,12 @@ namespace DataTransfer.DTO
         {
             get
             {
-                // This reads Itens directly, unlike IdsDosAnimaisMovimentados, so a null Itens
-                // throws here. Every item passes the Contains filter because the id list comes
+                // A null Itens is read as an empty list, as in IdsDosAnimaisMovimentados. Every
+                // item passes the Contains filter because the id list comes
                 // from the same items, and duplicates are not removed, so animal 7 with two items
                 // is listed twice. Ordering is by code string, not by id.
                 var animaisMovimentados =
-                    this.Itens.Where(item => this.IdsDosAnimaisMovimentados.Contains(item.IdAnimal))
+                    (this.Itens ?? new List<Item>()).Where(item => this.IdsDosAnimaisMovimentados.Contains(item.IdAnimal))
                         .OrderBy(item => item.CodigoAnimal)
                         .Select(item => new AnimaisDTO.Animal() { Codigo = item.CodigoAnimal, Id = item.IdAnimal });
 
