@@ -44,6 +44,7 @@ namespace DataTransfer.DTO
                 if (object.Equals(loteDeDepositosProprioBanco, value))
                     return;
                 loteDeDepositosProprioBanco = value;
+                idAutorizacaoDePagamento = null;
                 // The authorization id is derived from this batch, so listeners of
                 // IdAutorizacaoDePagamento are notified first, then those of this property.
                 NotifyChanged(new PropertyChangedEventArgs(nameof(IdAutorizacaoDePagamento)));
@@ -73,6 +74,7 @@ namespace DataTransfer.DTO
                 if (object.Equals(lotesDeTitulos, value))
                     return;
                 lotesDeTitulos = value;
+                idAutorizacaoDePagamento = null;
                 // The authorization id can come from the bill batches, so its change notification
                 // is raised before the one for the list.
                 NotifyChanged(new PropertyChangedEventArgs(nameof(IdAutorizacaoDePagamento)));
@@ -114,6 +116,7 @@ namespace DataTransfer.DTO
                 if (object.Equals(lotesDePix, value))
                     return;
                 lotesDePix = value;
+                idAutorizacaoDePagamento = null;
                 // The authorization id can come from the Pix batches, so its change notification
                 // is raised before the one for the list.
                 NotifyChanged(new PropertyChangedEventArgs(nameof(IdAutorizacaoDePagamento)));
@@ -137,7 +140,7 @@ namespace DataTransfer.DTO
         /// Payment authorization id shared by the whole file, read from the first record of the
         /// first batch that has one. It is computed on the first read and kept in
         /// idAutorizacaoDePagamento, so later reads return the stored value without looking at the
-        /// batches again.
+        /// batches again, until one of the source batches is assigned anew.
         /// </summary>
         public int IdAutorizacaoDePagamento
         {
