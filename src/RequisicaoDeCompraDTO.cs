@@ -1023,6 +1023,7 @@ namespace DataTransfer.DTO
                 destino.Prioridade = origem.Prioridade;
                 destino.Quantidade = origem.Quantidade;
                 destino.QuantidadePedida = origem.QuantidadePedida;
+                destino.QuantidadeAprovada = origem.QuantidadeAprovada;
                 destino.Referencia = origem.Referencia;
                 destino.ReferenciaAlternativa = origem.ReferenciaAlternativa;
                 // The array reference is assigned, so origem and destino share the same TimeStamp
