@@ -216,6 +216,7 @@ namespace DataTransfer.DTO
                 destino.EnderecoDeEstoque = origem.EnderecoDeEstoque;
                 destino.Especialidade = origem.Especialidade;
                 destino.Gtin = origem.Gtin;
+                destino.IsAssociarGtin = origem.IsAssociarGtin;
                 destino.Id = origem.Id;
                 destino.IdContaDebito = origem.IdContaDebito;
                 destino.IdItemDeEstoque = origem.IdItemDeEstoque;
