@@ -129,9 +129,10 @@ namespace DataTransfer.DTO
 		{
 			get
 			{
-                // Throws when Descricao is null. A description of exactly 80 characters is kept
+                // A null Descricao counts as empty. A description of exactly 80 characters is kept
                 // whole, and a longer one is cut and followed by "...".
-                var descricao = this.Descricao.Length <= 80 ? this.Descricao : this.Descricao.Truncate(80) + "...";
+                var texto = this.Descricao ?? String.Empty;
+                var descricao = texto.Length <= 80 ? texto : texto.Truncate(80) + "...";
                 return this.CodigoFormatado + " - " + descricao;
 			}
          }
@@ -173,9 +174,9 @@ namespace DataTransfer.DTO
                 if (!this.Codigo.Contains(".")) return 0;
 
                 var position = this.Codigo.IndexOf('.') + 1;
-                // Exactly two characters are read after the dot, so "1.05" gives 5. With only one
-                // character after the dot, Substring throws.
-                return Convert.ToInt32(this.Codigo.Substring(position, 2));
+                // At most two characters are read after the dot, so "1.05" gives 5 and "1.5"
+                // gives 5.
+                return Convert.ToInt32(this.Codigo.Substring(position, Math.Min(2, this.Codigo.Length - position)));
             }
         }
 
