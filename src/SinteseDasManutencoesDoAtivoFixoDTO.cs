@@ -38,11 +38,11 @@ namespace DataTransfer.DTO
             {
                 item.NomeDaCategoria = Categorias[item.IdCategoria]?.Nome;
                 // Items with IdAnoAgricola 0 were never put in AnosAgricolas, so such an item
-                // throws here.
-                item.NomeDoAnoAgricola = AnosAgricolas[item.IdAnoAgricola]?.Nome;
+                // gets no name here.
+                item.NomeDoAnoAgricola = item.IdAnoAgricola > 0 ? AnosAgricolas[item.IdAnoAgricola]?.Nome : null;
                 // Normalization also skips units with Id 0 or less, so a non-null id that is not
-                // positive fails the lookup.
-                item.NomeDaUnidadeDeNegocio = item.IdUnidadeDeNegocio == null ? null : UnidadesDeNegocios[item.IdUnidadeDeNegocio.Value]?.Nome;
+                // positive gets no name.
+                item.NomeDaUnidadeDeNegocio = item.IdUnidadeDeNegocio == null || item.IdUnidadeDeNegocio <= 0 ? null : UnidadesDeNegocios[item.IdUnidadeDeNegocio.Value]?.Nome;
                 item.NomeDaFazenda = item.IdFazenda == null ? null : Fazendas[item.IdFazenda.Value]?.Nome;
             }
         }
