@@ -61,8 +61,8 @@ namespace DataTransfer.DTO
                 destino.Id = origem.Id;
                 destino.Numero = origem.Numero;
                 // ToArray gives the destination its own copy of the concurrency stamp, so changing
-                // one batch's bytes never alters the other; a null source stamp throws here.
-                destino.TimeStamp = origem.TimeStamp.ToArray();
+                // one batch's bytes never alters the other; a null source stamp stays null.
+                destino.TimeStamp = origem.TimeStamp?.ToArray();
             }
             /// <summary>
             /// Clona returns an independent batch built by Copia, so edits on a screen do not touch
