@@ -128,7 +128,7 @@ namespace DataTransfer.DTO
 
         /// <summary>
         /// Overwrites destino field by field and puts IdsEmpresas into a new list, so later edits
-        /// to one filter leave the other alone. A null IdsEmpresas in origem makes ToList throw.
+        /// to one filter leave the other alone. A null IdsEmpresas in origem is copied as null.
         /// </summary>
         public static void Copia(FiltroDeLancamentosIRPFDTO origem, FiltroDeLancamentosIRPFDTO destino)
         {
@@ -136,7 +136,7 @@ namespace DataTransfer.DTO
             destino.DataInicial = origem.DataInicial;
             destino.IsConsiderarDataFinal = origem.IsConsiderarDataFinal;
             destino.IsConsiderarDataInicial = origem.IsConsiderarDataInicial;
-            destino.IdsEmpresas = origem.IdsEmpresas.ToList();
+            destino.IdsEmpresas = origem.IdsEmpresas == null ? null : origem.IdsEmpresas.ToList();
         }
 
         /// <summary>
