@@ -108,15 +108,16 @@ namespace DataTransfer.DTO
         #region Métodos
 
         /// <summary>
-        /// Copies only DataDeReferencia and IsOmitirFornecedoresSemSaldo. On a fresh destination,
-        /// DataLimiteDeAdiantamento and DataLimiteDeBaixa stay null. Assigning through the setters
-        /// raises PropertyChanged on destino for each value that differs.
+        /// Copies DataDeReferencia, both limit dates and IsOmitirFornecedoresSemSaldo. Assigning
+        /// through the setters raises PropertyChanged on destino for each value that differs.
         /// </summary>
         public static void Copia(FiltroDeAdiantamentosAFornecedoresDTO origem, FiltroDeAdiantamentosAFornecedoresDTO destino)
         {
             // The source value has already been through ToUtc, and the setter applies ToUtc to it
             // again.
             destino.DataDeReferencia = origem.DataDeReferencia;            
+            destino.DataLimiteDeAdiantamento = origem.DataLimiteDeAdiantamento;
+            destino.DataLimiteDeBaixa = origem.DataLimiteDeBaixa;
             destino.IsOmitirFornecedoresSemSaldo = origem.IsOmitirFornecedoresSemSaldo;            
         }
 
