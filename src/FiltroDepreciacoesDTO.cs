@@ -85,11 +85,11 @@ namespace DataTransfer.DTO
         public bool IsFrequenciaNaoSeAplica => Frequencia == "Não se aplica";
 
         /// <summary>
-        /// Only a monthly frequency yields a date, always the first day of the chosen month;
-        /// MesDeReferencia must be 1 to 12 and AnoDeReferencia 1 to 9999 or this throws when read,
-        /// e.g. month 0 left at its default.
+        /// Only a monthly frequency yields a date, always the first day of the chosen month; while
+        /// MesDeReferencia or AnoDeReferencia is still 0, the defaults, no date exists and null is
+        /// returned.
         /// </summary>
-        public DateTime? DataDeReferencia => IsFrequenciaMensal ? (DateTime?)new DateTime(AnoDeReferencia, MesDeReferencia, 1) : null;
+        public DateTime? DataDeReferencia => IsFrequenciaMensal && MesDeReferencia != 0 && AnoDeReferencia != 0 ? (DateTime?)new DateTime(AnoDeReferencia, MesDeReferencia, 1) : null;
 
         #endregion Fields
 
