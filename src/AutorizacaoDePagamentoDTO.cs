@@ -47,12 +47,12 @@ namespace DataTransfer.DTO {
         public List<Item> Itens { get; set; }
 
         /// <summary>
-        /// Sum throws if Itens is null and returns 0 for an empty list. These totals have no
+        /// A null or empty Itens gives 0. These totals have no
         /// DataMember, so they are never sent and are recomputed on every read.
         /// </summary>
-        public Decimal ValorTotal { get => Itens.Sum(i => i.ValorTotal); }
-        public Decimal SaldoAPagar { get => Itens.Sum(i => i.SaldoAPagar); }
-        public Decimal ValorAutorizado { get => Itens.Sum(i => i.ValorAutorizado); }
+        public Decimal ValorTotal { get => Itens?.Sum(i => i.ValorTotal) ?? 0; }
+        public Decimal SaldoAPagar { get => Itens?.Sum(i => i.SaldoAPagar) ?? 0; }
+        public Decimal ValorAutorizado { get => Itens?.Sum(i => i.ValorAutorizado) ?? 0; }
 
         public class Item {
             [DataMember(Name = "A", EmitDefaultValue = false)]
