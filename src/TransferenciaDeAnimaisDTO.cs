@@ -358,6 +358,7 @@ namespace DataTransfer.DTO
             destino.IdLoteDeDestino = origem.IdLoteDeDestino;
             destino.NumeroDoLoteDeOrigem = origem.NumeroDoLoteDeOrigem;
             destino.NumeroDoLoteDeDestino = origem.NumeroDoLoteDeDestino;
+            destino.TimeStamp = origem.TimeStamp;
             // destino gets a fresh list of cloned items, so later edits to either object's items
             // do not affect the other. Items added after this assignment raise no notification of
             // their own.
