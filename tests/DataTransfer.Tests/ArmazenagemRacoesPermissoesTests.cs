@@ -247,6 +247,7 @@ namespace DataTransfer.Tests
 			Funcionalidade Elemento(int id, params Funcionalidade[] filhas) => new Funcionalidade { IdElemento = id, Permissoes = filhas.ToList() };
 			var raiz = Elemento(0, Elemento(1, Perfil(1), Perfil(2)), Elemento(2, Elemento(21, Perfil(3))));
 			Assert.Equal(new[] { 1, 2, 3 }, raiz.PermissoesDeUltimoNivel().Select(p => p.IdPerfil));
+			Assert.Equal(new[] { 1, 2 }, Elemento(1, Perfil(1), Perfil(2)).PermissoesDeUltimoNivel().Select(p => p.IdPerfil));
 		}
 
 		[Fact]

@@ -70,6 +70,15 @@ namespace DataTransfer.Tests
 			var conta = new ContaCorrenteDTO { DiaDeVencimento = 31 };
 			Assert.Equal(new DateTime(2024, 2, 29), conta.ProximoVencimentoComCarencia(new DateTime(2024, 2, 10), 0));
 			Assert.Equal(new DateTime(2023, 4, 30), conta.ProximoVencimentoComCarencia(new DateTime(2023, 4, 1), 0));
+			// 25/04 is 5 days from 30/04, under 10: the next month keeps day 31.
+			Assert.Equal(new DateTime(2023, 5, 31), conta.ProximoVencimentoComCarencia(new DateTime(2023, 4, 25), 10));
+		}
+
+		[Fact]
+		public void AprovacaoDeContaAReceberSomaJurosMultaEVariacaoEDeduzDescontos()
+		{
+			var conta = new AprovacaoDTO.ContaAReceberDTO { ValorPrincipal = 1000, ValorDosDescontosAAplicar = 50, ValorDosJurosAReceber = 10, ValorDaMultaAReceber = 20, ValorDaVariacaoCambial = 5 };
+			Assert.Equal(985m, conta.Valor);
 		}
 
 		static ContratoDeServicosDTO.ParcelaDTO Parcela(int id, decimal valor, string situacao = null, string nota = null) =>

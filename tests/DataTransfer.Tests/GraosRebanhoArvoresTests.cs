@@ -222,6 +222,8 @@ namespace DataTransfer.Tests
 				Permissoes = new List<Permissao> { P(1, P(11), P(12, P(121), P(122))), P(2, P(21)) }
 			};
 			Assert.Equal(new[] { 11, 121, 122, 21 }, perfil.PermissoesDeUltimoNivel().Select(p => p.IdElementoDeInterface));
+			perfil.Permissoes.Add(P(3));
+			Assert.Equal(new[] { 11, 121, 122, 21, 3 }, perfil.PermissoesDeUltimoNivel().Select(p => p.IdElementoDeInterface));
 		}
 	}
 }

@@ -74,6 +74,10 @@ namespace DataTransfer.Tests
 			Assert.Equal(7, new Remessa { LoteDeDepositosProprioBanco = Depositos("7/1"), LotesDePix = new List<Remessa.LoteDeTransferenciasPix> { Pix("8/1") } }.IdAutorizacaoDePagamento);
 			Assert.Equal(8, new Remessa { LoteDeTed = Depositos("6/1"), LotesDePix = new List<Remessa.LoteDeTransferenciasPix> { Pix("8/1") }, LotesDeTitulos = new List<Remessa.LoteDeTitulos> { Titulos("9/1") } }.IdAutorizacaoDePagamento);
 			Assert.Equal(9, new Remessa { LotesDePix = new List<Remessa.LoteDeTransferenciasPix>(), LotesDeTitulos = new List<Remessa.LoteDeTitulos> { Titulos("9/1") } }.IdAutorizacaoDePagamento);
+			var remessa = new Remessa { LoteDeDepositosProprioBanco = Depositos("7/1") };
+			Assert.Equal(7, remessa.IdAutorizacaoDePagamento);
+			remessa.LoteDeDepositosProprioBanco = Depositos("8/1");
+			Assert.Equal(8, remessa.IdAutorizacaoDePagamento);
 			var erro = Assert.Throws<Exception>(() => new Remessa { LoteDeTed = Depositos("6/1") }.IdAutorizacaoDePagamento);
 			Assert.Equal("O arquivo não contém o id da autorização de pagamento!", erro.Message);
 		}
@@ -349,6 +353,7 @@ namespace DataTransfer.Tests
 			Assert.Same(produto, natureza.ObtemRegraDeContabilizacao(10, 6));
 			Assert.Same(grupo, natureza.ObtemRegraDeContabilizacao(11, 5));
 			Assert.Same(generica, natureza.ObtemRegraDeContabilizacao(11, 6));
+			Assert.Same(generica, natureza.ObtemRegraDeContabilizacao(null, 7)); // no product: not the group-5 rule
 
 			natureza.RegrasDeContabilizacao.Remove(generica);
 			Assert.Null(natureza.ObtemRegraDeContabilizacao(11, 6));

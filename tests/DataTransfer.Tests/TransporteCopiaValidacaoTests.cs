@@ -169,6 +169,15 @@ namespace DataTransfer.Tests
 		}
 
 		[Fact]
+		public void ContaAPagarCopiaOVencimento()
+		{
+			var vencimento = new DateTime(2024, 5, 10, 0, 0, 0, DateTimeKind.Utc);
+			var destino = new ContasAPagarDTO.Item { DataVencimento = vencimento.AddDays(30) };
+			ContasAPagarDTO.Item.Copia(new ContasAPagarDTO.Item { DataVencimento = vencimento }, destino);
+			Assert.Equal(vencimento, destino.DataVencimento);
+		}
+
+		[Fact]
 		public void TagClonaValoresEAssociacoesSemCompartilhar()
 		{
 			var tag = new TagDTO
