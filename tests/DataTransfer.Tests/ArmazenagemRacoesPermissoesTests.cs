@@ -12,10 +12,10 @@ using Movimento = DataTransfer.DTO.MovimentosDeRebanhoDTO.Movimento;
 
 namespace DataTransfer.Tests
 {
-	/// <summary>J9 armazenagem e entrega, J10 rações, estoque e campo, J11 árvores, permissões e equivalências.</summary>
+	/// <summary>Armazenagem e entrega; rações, estoque e campo; árvores, permissões e equivalências.</summary>
 	public class ArmazenagemRacoesPermissoesTests
 	{
-		// J9: romaneio, confirmação de entrega, custo de armazenagem
+		// Romaneio, confirmação de entrega, custo de armazenagem
 
 		[Fact]
 		public void RomaneioClonadoPerdeAsFixacoesSemMexerNoOriginal()
@@ -79,7 +79,7 @@ namespace DataTransfer.Tests
 			Assert.NotEqual(Linha(2).GetHashCode(), Linha(1).GetHashCode());
 		}
 
-		// J10: rebanho, rações, chuvas, requisição, ficha, fabricação
+		// Rebanho, rações, chuvas, requisição, ficha, fabricação
 
 		[Fact]
 		public void RebanhoExcluiMovimentosERecalculaOsSaldos()
@@ -193,7 +193,7 @@ namespace DataTransfer.Tests
 			Assert.NotNull(lote.TimeStamp);
 		}
 
-		// J11: árvores, permissões por funcionalidade, equivalências
+		// Árvores, permissões por funcionalidade, equivalências
 
 		[Fact]
 		public void ArvoresPenduramCadaFilhoNoPaiIndicado()

@@ -8,7 +8,7 @@ using VerbaOR = DataTransfer.DTO.OrcadoRealizadoDTO.Verba;
 
 namespace DataTransfer.Tests
 {
-	/// <summary>J5: lançamentos e classificação contábil; J6: orçamento e orçado x realizado.</summary>
+	/// <summary>Lançamentos e classificação contábil; orçamento e orçado x realizado.</summary>
 	public class ContabilidadeOrcamentoTests
 	{
 		static readonly string N = Environment.NewLine;

@@ -7,10 +7,10 @@ using Xunit;
 
 namespace DataTransfer.Tests
 {
-	/// <summary>J7 (installments, due dates, contracts, payroll) and J8 (withholdings, CFOP) as callers use them.</summary>
+	/// <summary>Installments, due dates, contracts, payroll, withholdings and CFOP as callers use them.</summary>
 	public class FinanceiroFiscalTests
 	{
-		// ---- J7 ----
+		// ---- Installments, due dates, contracts, payroll ----
 
 		static ParcelamentoDTO Parcelamento(decimal total, int parcelas) => new ParcelamentoDTO
 		{
@@ -244,7 +244,7 @@ namespace DataTransfer.Tests
 			Assert.Equal(3800m, folha.ValorTotalDosCompromissos);
 		}
 
-		// ---- J8 ----
+		// ---- Withholdings, CFOP ----
 
 		static NotaFiscalDeCompraDTO NotaComRetencoes(params NotaFiscalDeCompraDTO.RetencaoDTO[] retencoes) =>
 			new NotaFiscalDeCompraDTO { Retencoes = new NotaFiscalDeCompraDTO.RetencoesDeImpostosDTO { Itens = retencoes.ToList() } };

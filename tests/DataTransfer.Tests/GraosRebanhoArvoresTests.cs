@@ -10,10 +10,10 @@ using Permissao = DataTransfer.DTO.PermissoesPorPerfilDTO.PermissaoDTO;
 
 namespace DataTransfer.Tests
 {
-	/// <summary>J9 recepção de grãos, J10 rebanho e chuvas, J11 árvores e permissões.</summary>
+	/// <summary>Recepção de grãos; rebanho e chuvas; árvores e permissões.</summary>
 	public class GraosRebanhoArvoresTests
 	{
-		// J9: romaneio de entrada
+		// Romaneio de entrada
 
 		static RomaneioDeEntradaDTO Romaneio(int? pmsUmido, params (string nome, decimal percentagem)[] descontos) =>
 			new RomaneioDeEntradaDTO
@@ -72,7 +72,7 @@ namespace DataTransfer.Tests
 			Assert.Equal(0, pesoZero.PMSSeco);
 		}
 
-		// J9: painel da recepção de grãos
+		// Painel da recepção de grãos
 
 		static Painel.Item Item(int cargas, int intervalo, int peso) =>
 			new Painel.Item { Descricao = "Soja", NumeroDeCargas = cargas, IntervaloEntreCargas = intervalo, Peso = peso };
@@ -122,7 +122,7 @@ namespace DataTransfer.Tests
 			Assert.Equal("00:00", total.IntervaloEntreCargasFormatado);
 		}
 
-		// J10: movimentos de rebanho
+		// Movimentos de rebanho
 
 		static DateTime Dia(int dia) => new DateTime(2024, 3, dia, 12, 0, 0, DateTimeKind.Utc);
 
@@ -158,7 +158,7 @@ namespace DataTransfer.Tests
 			Assert.Equal(new[] { 10, 6 }, rebanho.Movimentos.Select(m => m.NumeroDeAnimaisSaldo));
 		}
 
-		// J10: relatório de chuvas
+		// Relatório de chuvas
 
 		static RelatorioDeChuvasDTO.Item Pluviometro(int? acumulado, params int?[] valores) =>
 			new RelatorioDeChuvasDTO.Item { Valor = valores, ValorAcumulado = acumulado };
@@ -184,7 +184,7 @@ namespace DataTransfer.Tests
 			Assert.Equal(18, relatorio.Grupos[0].ValorAcumulado); // 18,5 vira 18
 		}
 
-		// J11: árvore de autorizações de pagamento
+		// Árvore de autorizações de pagamento
 
 		[Fact]
 		public void ArvoreCriaAnoMesEDiaDoCaminho()
@@ -209,7 +209,7 @@ namespace DataTransfer.Tests
 			Assert.Equal(new[] { dia15, dia3 }, mes.Nodes);
 		}
 
-		// J11: permissões por perfil
+		// Permissões por perfil
 
 		static Permissao P(int id, params Permissao[] filhas) =>
 			new Permissao { IdElementoDeInterface = id, Permissoes = filhas.ToList() };

@@ -12,11 +12,11 @@ using Natureza = DataTransfer.DTO.NaturezaDeOperacaoDTO;
 
 namespace DataTransfer.Tests
 {
-	/// <summary>J7 (remittances, reimbursements, billing queue, split by contract, advance billing) and J8 (purchase and
-	/// sales invoices, operation rules, CNPJ/CPF) beyond FinanceiroFiscalTests.</summary>
+	/// <summary>Remittances, reimbursements, billing queue, split by contract, advance billing, purchase and sales
+	/// invoices, operation rules and CNPJ/CPF, beyond FinanceiroFiscalTests.</summary>
 	public class PagamentosENotasTests
 	{
-		// ---- J7 ----
+		// ---- Remittances, reimbursements, billing ----
 
 		static Remessa.LoteDeDepositos Depositos(params string[] documentos) => new Remessa.LoteDeDepositos
 		{
@@ -207,7 +207,7 @@ namespace DataTransfer.Tests
 			Assert.Equal("", filtro.TextoSituacao);
 		}
 
-		// ---- J8 ----
+		// ---- Invoices, operation rules, CNPJ/CPF ----
 
 		static NotaFiscalDeCompraDTO.ItemDTO ItemDeCompra(ClassificacaoContabilDTO classificacao = null) => new NotaFiscalDeCompraDTO.ItemDTO
 		{

@@ -10,7 +10,7 @@ using VerbaOR = DataTransfer.DTO.OrcadoRealizadoDTO.Verba;
 
 namespace DataTransfer.Tests
 {
-	/// <summary>J5: consolidação de partidas, saldos e demonstrações; J6: limpeza do orçado x realizado.</summary>
+	/// <summary>Consolidação de partidas, saldos e demonstrações; limpeza do orçado x realizado.</summary>
 	public class SaldosEDemonstracoesTests
 	{
 		[Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DataTransfer.Tests
 {
-	// J2: service transport (DataContractSerializer, Normaliza/Denormaliza); J3: Copia and Clona; J4: Valida.
+	// Service transport (DataContractSerializer, Normaliza/Denormaliza); Copia and Clona; Valida.
 	public class TransporteCopiaValidacaoTests
 	{
 		static T IdaEVolta<T>(T dto, out XElement xml)

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DataTransfer.Tests
 {
-	// J2: known types and Normaliza/Denormaliza of list DTOs; J3 and J8: Clona of nested records.
+	// Known types and Normaliza/Denormaliza of list DTOs; Clona of nested records.
 	public class TransporteListasTests
 	{
 		static T IdaEVolta<T>(T dto, IEnumerable<Type> conhecidos = null)

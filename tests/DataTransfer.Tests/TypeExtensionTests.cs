@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DataTransfer.Tests
 {
-	// J12: the Infra.TypeExtension helpers as the DTOs use them; J4: ClienteFornecedorIntegradoDTO.Valida.
+	// The Infra.TypeExtension helpers as the DTOs use them; ClienteFornecedorIntegradoDTO.Valida.
 	public class TypeExtensionTests
 	{
 		[Fact]

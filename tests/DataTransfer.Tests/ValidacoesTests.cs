@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DataTransfer.Tests
 {
-	// J4: Valida gathers every broken rule and throws one exception with all messages, one per line.
+	// Valida gathers every broken rule and throws one exception with all messages, one per line.
 	public class ValidacoesTests
 	{
 		static void Falha(Action valida, params string[] mensagens)
