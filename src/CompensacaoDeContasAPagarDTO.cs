@@ -778,13 +778,13 @@ namespace DataTransfer.DTO
                 if (this.IdConta == 0)
                     throw new Exception("Conta para " + this.Referencia + " não informada!");
                 // The lookup is by Id only. If several entries share an Id, the first one is used.
-                ContaContabilDTO conta = contasContabeis.Where<ContaContabilDTO>((Func<ContaContabilDTO, bool>)(c => c.Id == this.IdConta)).FirstOrDefault<ContaContabilDTO>();
+                ContaContabilDTO conta = contasContabeis.Where(c => c.Id == this.IdConta).FirstOrDefault();
                 if (conta == null)
                     throw new Exception("A conta informada para " + this.Referencia + " não consta no cadastro!");
                 // An account counts as analytic only when it sits at the deepest level in the
                 // given list. Example: if the deepest level is 5, an account at level 4 is
                 // rejected. The list must not be empty, because Max throws on an empty sequence.
-                int maxGrau = contasContabeis.Select<ContaContabilDTO, int>((Func<ContaContabilDTO, int>)(c => c.Grau)).Max<int>();
+                int maxGrau = contasContabeis.Select(c => c.Grau).Max();
                 if (conta.Grau < maxGrau)
                     throw new Exception("A conta informada para " + this.Referencia + " não é analítica!");
                 // A business unit is demanded here only when the account does not also demand a
@@ -845,7 +845,7 @@ namespace DataTransfer.DTO
                 if (this.ClassificacaoVariacaoCambial.IdCentroDeCusto.HasValue)
                     intList.Add(this.ClassificacaoVariacaoCambial.IdCentroDeCusto.Value);
                 if (intList.Any<int>())
-                    intList = ((IEnumerable<int>)((IEnumerable<int>)intList.Select<int, int>((Func<int, int>)(c => c))).Distinct<int>()).ToList<int>();
+                    intList = intList.Distinct().ToList();
                 return intList;
             }
         }
@@ -857,7 +857,7 @@ namespace DataTransfer.DTO
                 // The sum of ValorParaPagamento over all settled items. An empty list gives 0.
                 if (this.Baixas == null)
                     return 0;
-                return this.Baixas.Sum<Baixa>((Func<Baixa, Decimal>)(b => b.ValorParaPagamento));
+                return this.Baixas.Sum(b => b.ValorParaPagamento);
             }
         }
     }

@@ -37,7 +37,7 @@ namespace DataTransfer.DTO
         // The sum runs only when there is at least one order; a null or empty list gives zero.
         // Each order's total is itself zero when that order has no items.
         if (this.Pedidos != null && this.Pedidos.Any<PedidosDeRacaoACarregarDTO.Pedido>())
-          return this.Pedidos.Sum<PedidosDeRacaoACarregarDTO.Pedido>((Func<PedidosDeRacaoACarregarDTO.Pedido, Decimal>) (p => p.QuantidadeTotal));
+          return this.Pedidos.Sum(p => p.QuantidadeTotal);
         return Decimal.Zero;
       }
     }
@@ -56,7 +56,7 @@ namespace DataTransfer.DTO
         // The order's IdsItens returns null rather than an empty list when it has no items, so the
         // check is needed before AddRange.
         if (pedido.IdsItens() != null)
-          intList.AddRange((IEnumerable<int>) pedido.IdsItens());
+          intList.AddRange(pedido.IdsItens());
       }
       return intList;
     }
@@ -125,7 +125,7 @@ namespace DataTransfer.DTO
         {
           // With items of 2.5 and 4 the total is 6.5; a null or empty list gives zero.
           if (this.Itens != null && this.Itens.Any<PedidosDeRacaoACarregarDTO.Item>())
-            return this.Itens.Sum<PedidosDeRacaoACarregarDTO.Item>((Func<PedidosDeRacaoACarregarDTO.Item, Decimal>) (i => i.Quantidade));
+            return this.Itens.Sum(i => i.Quantidade);
           return Decimal.Zero;
         }
       }
@@ -136,7 +136,7 @@ namespace DataTransfer.DTO
       public List<int> IdsItens()
       {
         if (this.Itens != null && this.Itens.Any<PedidosDeRacaoACarregarDTO.Item>())
-          return this.Itens.Select<PedidosDeRacaoACarregarDTO.Item, int>((Func<PedidosDeRacaoACarregarDTO.Item, int>) (i => i.Id)).ToList<int>();
+          return this.Itens.Select(i => i.Id).ToList();
         return (List<int>) null;
       }
 
