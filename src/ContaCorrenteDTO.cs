@@ -683,9 +683,7 @@ namespace DataTransfer.DTO {
             if ((this.DiaDeVencimento == null) || (this.DiaDeVencimento == 0)) {
                 return dataBase;
             }
-            var ultimoDiaDoMes = Infra.TypeExtension.MyDate.UltimoDiaDoMes(dataBase.Month, dataBase.Year).Day;
-            var dia = this.DiaDeVencimento <= ultimoDiaDoMes ? this.DiaDeVencimento.Value : ultimoDiaDoMes;
-            var vencimento = new System.DateTime(dataBase.Year, dataBase.Month, dia);
+            var vencimento = this.AjustaDiaDeVencimento(dataBase);
             if (vencimento < dataBase) {
                 vencimento = this.AjustaDiaDeVencimento(vencimento.AddMonths(1));
             }
@@ -695,9 +693,11 @@ namespace DataTransfer.DTO {
             return vencimento;
         }
 
+        // The due day in data's month, or that month's last day when the month is shorter.
         private System.DateTime AjustaDiaDeVencimento(System.DateTime data) {
-            var ultimoDia = System.DateTime.DaysInMonth(data.Year, data.Month);
-            return new System.DateTime(data.Year, data.Month, System.Math.Min(this.DiaDeVencimento.Value, ultimoDia));
+            var ultimoDiaDoMes = Infra.TypeExtension.MyDate.UltimoDiaDoMes(data.Month, data.Year).Day;
+            var dia = this.DiaDeVencimento <= ultimoDiaDoMes ? this.DiaDeVencimento.Value : ultimoDiaDoMes;
+            return new System.DateTime(data.Year, data.Month, dia);
         }
 
         [System.CodeDom.Compiler.GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
