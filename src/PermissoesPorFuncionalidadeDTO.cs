@@ -60,21 +60,12 @@ namespace DataTransfer.DTO
             }
 
             /// <summary>
-            /// Collects every descendant whose IdPerfil is above zero, at any depth; direct
-            /// children of this node are only included if they pass that filter, as in the
-            /// recursion.
+            /// Collects every descendant whose IdPerfil is above zero, at any depth, this node's
+            /// direct children included.
             /// </summary>
             public List<Permissao> PermissoesDeUltimoNivel()
             {
-                var resultado = new List<Permissao>();
-                resultado.AddRange(this.Permissoes.Where(p => p.IdPerfil > 0));
-
-                foreach (var p in this.Permissoes)
-                {
-                    resultado.AddRange(this.permissoesDeUltimoNivel(p));
-                }
-
-                return resultado;
+                return this.permissoesDeUltimoNivel(this);
             }
 
             private List<Permissao> permissoesDeUltimoNivel(Permissao permissaoMae)
