@@ -13,6 +13,7 @@ namespace DataTransfer.DTO
     /// notifications so bound screens refresh, including computed totals that depend on other
     /// properties.
     /// </summary>
+    [DataContract(Name = "DC108", Namespace = "")]
     public class CompensacaoDeContasAPagarDTO : INotifyPropertyChanged
     {
         private DateTime dataDaBaixa;

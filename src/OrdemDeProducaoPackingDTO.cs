@@ -17,16 +17,25 @@ namespace DataTransfer.DTO
         [PropertyChanged.AlsoNotifyFor(nameof(DataDeLancamento))]
         private DateTime dataDeLancamento { get; set; }
 
+        [DataMember(Name = "A", EmitDefaultValue = false)]
         public int Id { get; set; }
+        [DataMember(Name = "B", EmitDefaultValue = false)]
         public byte[] TimeStamp { get; set; }
+        [DataMember(Name = "C", EmitDefaultValue = false)]
         public int? IdLavouraDeOrigem { get; set; }
+        [DataMember(Name = "D", EmitDefaultValue = false)]
         public string Origem { get; set; }
+        [DataMember(Name = "E", EmitDefaultValue = false)]
         public int? IdPackingHouse { get; set; }
+        [DataMember(Name = "F", EmitDefaultValue = false)]
         public string NomeDaPackingHouse { get; set; }
+        [DataMember(Name = "G", EmitDefaultValue = false)]
         public int? IdCliente { get; set; }
+        [DataMember(Name = "H", EmitDefaultValue = false)]
         public string NomeDoCliente { get; set; }
 
         [PropertyChanged.DoNotNotify]
+        [DataMember(Name = "I", EmitDefaultValue = false)]
         public DateTime DataDeLancamento
         {
             get { return dataDeLancamento; }
@@ -35,33 +44,54 @@ namespace DataTransfer.DTO
             set { dataDeLancamento = value.ToUtc(); }
         }
 
+        [DataMember(Name = "J", EmitDefaultValue = false)]
         public string NomeDoProduto { get; set; }
+        [DataMember(Name = "K", EmitDefaultValue = false)]
         public int? IdProduto { get; set; }
+        [DataMember(Name = "L", EmitDefaultValue = false)]
         public decimal? CustoUnitarioDoProduto { get; set; }
+        [DataMember(Name = "M", EmitDefaultValue = false)]
         public int? IdFichaTecnica1 { get; set; }
+        [DataMember(Name = "N", EmitDefaultValue = false)]
         public int? IdFichaTecnica2 { get; set; }
+        [DataMember(Name = "O", EmitDefaultValue = false)]
         public int? IdFichaTecnica3 { get; set; }
+        [DataMember(Name = "P", EmitDefaultValue = false)]
         public int? IdImportador { get; set; }
+        [DataMember(Name = "Q", EmitDefaultValue = false)]
         public string NomeImportador { get; set; }
+        [DataMember(Name = "R", EmitDefaultValue = false)]
         public int IdLocalDeArmazenagemEmbalagens { get; set; }
+        [DataMember(Name = "S", EmitDefaultValue = false)]
         public string NomeDoLocalDeArmazenagemEmbalagens { get; set; }
+        [DataMember(Name = "T", EmitDefaultValue = false)]
         public FichaTecnicaDTO FichaTecnica1 { get; set; }
+        [DataMember(Name = "U", EmitDefaultValue = false)]
         public FichaTecnicaDTO FichaTecnica2 { get; set; }
+        [DataMember(Name = "V", EmitDefaultValue = false)]
         public FichaTecnicaDTO FichaTecnica3 { get; set; }
+        [DataMember(Name = "W", EmitDefaultValue = false)]
         public List<EntradaDeMateriaPrimaDTO> EntradasDeMateriaPrima { get; set; }
+        [DataMember(Name = "X", EmitDefaultValue = false)]
         public List<MovimentoDeEmbalagemDTO> MovimentosDeEmbalagens { get; set; }
+        [DataMember(Name = "Y", EmitDefaultValue = false)]
         public List<PalletDaProducaoDTO> RegistroDaProducao { get; set; }
+        [DataMember(Name = "Z", EmitDefaultValue = false)]
         public List<ProducaoPorEmbaladeiraDTO> ProducaoDasEmbaladeiras { get; set; }
+        [DataMember(Name = "a", EmitDefaultValue = false)]
         public List<ExpedicaoDTO> Expedicoes { get; set; }
         /// <summary>
         /// Holds the same type as RegistroDaProducao. Whether a pallet appears here depends on
         /// whoever fills the list; this class applies no rule.
         /// </summary>
+        [DataMember(Name = "b", EmitDefaultValue = false)]
         public List<PalletDaProducaoDTO> PalletsConfirmados { get; set; }
         /// <summary>
         /// A single discard record per order, unlike the other child collections, which are lists.
         /// </summary>
+        [DataMember(Name = "c", EmitDefaultValue = false)]
         public DescarteDeMateriaPrimaPackingDTO Descartes { get; set; }
+        [DataMember(Name = "d", EmitDefaultValue = false)]
         public List<NotaFiscalDeSaidaDTO> NotasFiscaisDeSaida { get; set; }
 
         /// <summary>
@@ -147,7 +177,7 @@ namespace DataTransfer.DTO
         {
             [DataMember(Name = "A", EmitDefaultValue = false)]
             public int Id { get; set; }
-            [DataMember(Name = "A", EmitDefaultValue = false)]
+            [DataMember(Name = "D", EmitDefaultValue = false)]
             public int IdFichaTecnica { get; set; }
             [DataMember(Name = "B", EmitDefaultValue = false)]
             public ItemDeEstoqueDTO ItemDeEstoque { get; set; }
@@ -155,8 +185,8 @@ namespace DataTransfer.DTO
             public decimal Quantidade { get; set; }
 
             /// <summary>
-            /// Copies Id, the stock item and the quantity into an existing instance. Throws if
-            /// either argument is null.
+            /// Copies Id, the sheet's id, the stock item and the quantity into an existing instance.
+            /// Throws if either argument is null.
             /// </summary>
             public static void Copia
             (
@@ -165,6 +195,7 @@ namespace DataTransfer.DTO
             )
             {
                 destino.Id = origem.Id;
+                destino.IdFichaTecnica = origem.IdFichaTecnica;
                 // Cloned so that each item owns its stock item. A null stock item stays null.
                 destino.ItemDeEstoque = origem.ItemDeEstoque?.Clona();
                 destino.Quantidade = origem.Quantidade;
@@ -346,7 +377,9 @@ namespace DataTransfer.DTO
                 destino.Caixas = origem.Caixas;
                 destino.IdPackingHouse = origem.IdPackingHouse;
                 destino.IdFichaTecnica = origem.IdFichaTecnica;
+                destino.IdUltimoEvento = origem.IdUltimoEvento;
                 destino.IsProblemaNaConfirmacao = origem.IsProblemaNaConfirmacao;
+                destino.DescricaoDaFichaTecnica = origem.DescricaoDaFichaTecnica;
                 destino.DataDaBipagem = origem.DataDaBipagem;
                 destino.DataDaExpedicao = origem.DataDaExpedicao;
                 destino.DataDaConfirmacao = origem.DataDaConfirmacao;
@@ -366,7 +399,7 @@ namespace DataTransfer.DTO
             }
         }
 
-        [DataContract(Name = "NEW_PalletDTO", Namespace = Namespaces.I)]
+        [DataContract(Name = "NEW_PalletDaExpedicaoDTO", Namespace = Namespaces.I)]
         public class PalletDaExpedicaoDTO
         {
             [DataMember(Name = "A", EmitDefaultValue = false)]
@@ -411,7 +444,7 @@ namespace DataTransfer.DTO
             }
         }
 
-        [DataContract(Name = "NEW_PalletDTO", Namespace = Namespaces.I)]
+        [DataContract(Name = "NEW_PalletDaConfirmacaoDTO", Namespace = Namespaces.I)]
         public class PalletDaConfirmacaoDTO
         {
             [DataMember(Name = "A", EmitDefaultValue = false)]
@@ -437,6 +470,7 @@ namespace DataTransfer.DTO
             )
             {
                 destino.Id = origem.Id;
+                destino.IdConfirmacao = origem.IdConfirmacao;
                 destino.NumeroDoPallet = origem.NumeroDoPallet;
                 destino.DescricaoDoProduto = origem.DescricaoDoProduto;
                 destino.Volume = origem.Volume;
@@ -522,6 +556,7 @@ namespace DataTransfer.DTO
             )
             {
                 destino.Id = origem.Id;
+                destino.IdOrdemDeProducao = origem.IdOrdemDeProducao;
                 destino.DataDeEmissao = origem.DataDeEmissao;
                 destino.IdPackingHouseDeOrigem = origem.IdPackingHouseDeOrigem;
                 destino.NomeDaPackingHouseDeOrigem = origem.NomeDaPackingHouseDeOrigem;
@@ -573,8 +608,11 @@ namespace DataTransfer.DTO
         [DataContract(Name = "NEW_NotaFiscalDeRemessaDTO", Namespace = Namespaces.I)]
         public class NotaFiscalDeRemessaDTO
         {
+            [DataMember(Name = "A", EmitDefaultValue = false)]
             public int Id { get; set; }
+            [DataMember(Name = "B", EmitDefaultValue = false)]
             public string Numero { get; set; }
+            [DataMember(Name = "C", EmitDefaultValue = false)]
             public DateTime DataDeEmissao { get; set; }
             /// <summary>
             /// Copies an invoice's number, identifier and issue date into an existing instance.

@@ -6,6 +6,7 @@ using System.Runtime.Serialization;
 using System.Xml.Linq;
 using DataTransfer.DTO;
 using Xunit;
+using Packing = DataTransfer.DTO.OrdemDeProducaoPackingDTO;
 
 namespace DataTransfer.Tests
 {
@@ -137,6 +138,49 @@ namespace DataTransfer.Tests
 			var contas = Contas();
 			contas.Itens[1].IdFornecedor = 10;
 			Assert.Throws<ArgumentException>(() => contas.Normaliza());
+		}
+
+		[Fact]
+		public void CompensacaoCruzaOServicoComOsNomesCurtos()
+		{
+			var volta = IdaEVolta(new CompensacaoDeContasAPagarDTO { IdEmpresa = 4, IdContaDeAdiantamento = 9 }, out var xml);
+			Assert.Equal("DC108", xml.Name.LocalName);
+			Assert.Equal(new[] { "C", "D" }, xml.Elements().Select(e => e.Name.LocalName));
+			Assert.Equal((4, 9), (volta.IdEmpresa, volta.IdContaDeAdiantamento));
+		}
+
+		[Fact]
+		public void OrdemDePackingCruzaOServicoComFichaPalletsENotaDeRemessa()
+		{
+			var ordem = new Packing
+			{
+				Id = 7, NomeDoCliente = "Cooperativa",
+				FichaTecnica1 = new Packing.FichaTecnicaDTO { Id = 3, Itens = new List<Packing.ItemDTO> { new Packing.ItemDTO { Id = 1, IdFichaTecnica = 3, Quantidade = 2m } } },
+				RegistroDaProducao = new List<Packing.PalletDaProducaoDTO> { new Packing.PalletDaProducaoDTO { Id = 5, NotaFiscalDeRemessa = new Packing.NotaFiscalDeRemessaDTO { Id = 8, Numero = "123" } } },
+				Expedicoes = new List<Packing.ExpedicaoDTO> { new Packing.ExpedicaoDTO { Id = 2, Pallets = new List<Packing.PalletDaExpedicaoDTO> { new Packing.PalletDaExpedicaoDTO { Id = 6 } } } },
+				PalletsConfirmados = new List<Packing.PalletDaProducaoDTO>()
+			};
+			// The three pallet contracts side by side as known types, as a service exposing them has them.
+			var pallets = new DataContractSerializer(typeof(object), new[] { typeof(Packing.PalletDaProducaoDTO), typeof(Packing.PalletDaExpedicaoDTO), typeof(Packing.PalletDaConfirmacaoDTO) });
+			var fluxo = new MemoryStream();
+			pallets.WriteObject(fluxo, new Packing.PalletDaConfirmacaoDTO { Id = 2 });
+			fluxo.Position = 0;
+			Assert.IsType<Packing.PalletDaConfirmacaoDTO>(pallets.ReadObject(fluxo));
+			var volta = IdaEVolta(ordem, out _);
+
+			Assert.Equal((7, "Cooperativa"), (volta.Id, volta.NomeDoCliente));
+			Assert.Equal((1, 3, 2m), volta.FichaTecnica1.Itens.Select(i => (i.Id, i.IdFichaTecnica, i.Quantidade)).Single());
+			Assert.Equal((8, "123"), (volta.RegistroDaProducao[0].NotaFiscalDeRemessa.Id, volta.RegistroDaProducao[0].NotaFiscalDeRemessa.Numero));
+			Assert.Equal(6, volta.Expedicoes[0].Pallets[0].Id);
+
+			// Copia and Clona keep every field of the sheet's items, the shipment and the pallets.
+			var ficha = new Packing.FichaTecnicaDTO();
+			Packing.FichaTecnicaDTO.Copia(ordem.FichaTecnica1, ficha);
+			var expedicao = new Packing.ExpedicaoDTO();
+			Packing.ExpedicaoDTO.Copia(new Packing.ExpedicaoDTO { IdOrdemDeProducao = 7 }, expedicao);
+			var pallet = new Packing.PalletDaProducaoDTO { IdUltimoEvento = 4, DescricaoDaFichaTecnica = "Caixa 10 kg" }.Clona();
+			Assert.Equal((3, 7, (int?)4, "Caixa 10 kg", 9), (ficha.Itens[0].IdFichaTecnica, expedicao.IdOrdemDeProducao, pallet.IdUltimoEvento,
+				pallet.DescricaoDaFichaTecnica, new Packing.PalletDaConfirmacaoDTO { IdConfirmacao = 9 }.Clona().IdConfirmacao));
 		}
 
 		[Fact]
