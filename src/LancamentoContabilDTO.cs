@@ -535,6 +535,7 @@ namespace DataTransfer.DTO
 			destino.Historico = origem.Historico;
 			destino.Id = origem.Id;
 			destino.IdAnoAgricola = origem.IdAnoAgricola;
+			destino.IdAnoAgricolaOriginal = origem.IdAnoAgricolaOriginal;
 			destino.IdEmpresa = origem.IdEmpresa;
 			destino.IdEtapaDeProducao = origem.IdEtapaDeProducao;
 			destino.IdOrigem = origem.IdOrigem;
@@ -1278,10 +1279,10 @@ namespace DataTransfer.DTO
 			/// </summary>
 			public static void Copia(Partida origem, Partida destino)
 			{
-				// Historico is not copied, so clones and merged lines leave it empty.
 				destino.CodigoReduzidoDaContaContabil = origem.CodigoReduzidoDaContaContabil;
 				destino.ExigeCentroDeCustos = origem.ExigeCentroDeCustos;
 				destino.ExigeUnidadeDeNegocios = origem.ExigeUnidadeDeNegocios;
+				destino.Historico = origem.Historico;
 				destino.Id = origem.Id;
 				destino.IdCentroDeCustos = origem.IdCentroDeCustos;
 				destino.IdClienteFornecedor = origem.IdClienteFornecedor;

@@ -16,9 +16,9 @@ namespace DataTransfer.Tests
 		[Fact]
 		public void ConsolidaPartidasJuntaAsDeMesmaContaCentroEClienteSemAlterarAsOriginais()
 		{
-			var l = new LancamentoContabilDTO { Origem = "Manual", DataReferencia = DateTime.Today };
+			var l = new LancamentoContabilDTO { Origem = "Manual", DataReferencia = DateTime.Today, IdAnoAgricolaOriginal = 4 };
 			l.Credite(2, 80m);
-			var d1 = l.Debite(1, 100m); d1.IdCentroDeCustos = 5; d1.Id = 11; d1.TimeStamp = new byte[] { 1 };
+			var d1 = l.Debite(1, 100m); d1.IdCentroDeCustos = 5; d1.Id = 11; d1.TimeStamp = new byte[] { 1 }; d1.Historico = "Adubo";
 			l.Debite(1, 30m).IdCentroDeCustos = 6;
 			l.Debite(1, 70m).IdCentroDeCustos = 5;
 			l.Credite(2, 100m);
@@ -32,6 +32,8 @@ namespace DataTransfer.Tests
 			Assert.Equal((200m, 200m, (decimal?)200m), (l.TotalDebitos, l.TotalCreditos, l.Valor));
 			l.Id = 9001; // as partidas incluídas por AdicionaPartida acompanham o Id do lançamento
 			Assert.Equal(new[] { 9001, 9001, 9001, 9001 }, l.Partidas.Select(p => p.IdLancamento));
+			var copia = l.Clona();
+			Assert.Equal((4, "Adubo"), (copia.IdAnoAgricolaOriginal, copia.Partidas[0].Historico));
 		}
 
 		[Fact]
