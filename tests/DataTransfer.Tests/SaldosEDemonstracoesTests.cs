@@ -161,6 +161,11 @@ namespace DataTransfer.Tests
 			Assert.Equal(new[] { 1, 2, 3 }, h.Contas.Select(c => c.Id));
 			Assert.Same(h.Contas, h.ListaContasIrmas(3));
 			Assert.Equal(211, h.ConsultaConta(2112).IdContaMae);
+			// A leaf whose child list is null, as it comes back from the service, takes its first child.
+			var folha = new ContaBudget { Id = 4 };
+			h.AdicionaConta(null, folha);
+			h.AdicionaConta(folha, new ContaBudget { Id = 41, IdContaMae = 4 });
+			Assert.Same(folha.Contas.Single(), h.ConsultaConta(41));
 		}
 
 		[Fact]

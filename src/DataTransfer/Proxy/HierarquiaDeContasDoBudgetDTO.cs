@@ -42,8 +42,8 @@ namespace DataTransfer.Proxy
 			public string Competencia { get; set; }
 
 			/// <summary>
-			/// Child accounts. May be null; only ListaContasSubordinadas and montaDicionario check
-			/// for that.
+			/// Child accounts. May be null; ListaContasSubordinadas and montaDicionario check for
+			/// that, and AdicionaConta starts the list.
 			/// </summary>
 			[DataMember(Name = "I", EmitDefaultValue = false)]
 			public List<Conta> Contas { get; set; }
@@ -177,6 +177,7 @@ namespace DataTransfer.Proxy
             }
             else
             {
+                contaMae.Contas = contaMae.Contas ?? new List<Conta>();
                 contaMae.Contas.Add(conta);
             }
         }
