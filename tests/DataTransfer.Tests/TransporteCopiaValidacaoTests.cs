@@ -157,15 +157,11 @@ namespace DataTransfer.Tests
 				Id = 7, NomeDoCliente = "Cooperativa",
 				FichaTecnica1 = new Packing.FichaTecnicaDTO { Id = 3, Itens = new List<Packing.ItemDTO> { new Packing.ItemDTO { Id = 1, IdFichaTecnica = 3, Quantidade = 2m } } },
 				RegistroDaProducao = new List<Packing.PalletDaProducaoDTO> { new Packing.PalletDaProducaoDTO { Id = 5, NotaFiscalDeRemessa = new Packing.NotaFiscalDeRemessaDTO { Id = 8, Numero = "123" } } },
-				Expedicoes = new List<Packing.ExpedicaoDTO> { new Packing.ExpedicaoDTO { Id = 2, Pallets = new List<Packing.PalletDaExpedicaoDTO> { new Packing.PalletDaExpedicaoDTO { Id = 6 } } } },
-				PalletsConfirmados = new List<Packing.PalletDaProducaoDTO>()
+				Expedicoes = new List<Packing.ExpedicaoDTO> { new Packing.ExpedicaoDTO { Id = 2, Pallets = new List<Packing.PalletDaExpedicaoDTO> { new Packing.PalletDaExpedicaoDTO { Id = 6 } } } }
 			};
 			// The three pallet contracts side by side as known types, as a service exposing them has them.
-			var pallets = new DataContractSerializer(typeof(object), new[] { typeof(Packing.PalletDaProducaoDTO), typeof(Packing.PalletDaExpedicaoDTO), typeof(Packing.PalletDaConfirmacaoDTO) });
-			var fluxo = new MemoryStream();
-			pallets.WriteObject(fluxo, new Packing.PalletDaConfirmacaoDTO { Id = 2 });
-			fluxo.Position = 0;
-			Assert.IsType<Packing.PalletDaConfirmacaoDTO>(pallets.ReadObject(fluxo));
+			Assert.IsType<Packing.PalletDaConfirmacaoDTO>(TransporteListasTests.IdaEVolta<object>(new Packing.PalletDaConfirmacaoDTO { Id = 2 },
+				new[] { typeof(Packing.PalletDaProducaoDTO), typeof(Packing.PalletDaExpedicaoDTO), typeof(Packing.PalletDaConfirmacaoDTO) }));
 			var volta = IdaEVolta(ordem, out _);
 
 			Assert.Equal((7, "Cooperativa"), (volta.Id, volta.NomeDoCliente));

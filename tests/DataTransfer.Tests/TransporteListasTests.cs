@@ -12,7 +12,7 @@ namespace DataTransfer.Tests
 	// Known types and Normaliza/Denormaliza of list DTOs; Clona of nested records.
 	public class TransporteListasTests
 	{
-		static T IdaEVolta<T>(T dto, IEnumerable<Type> conhecidos = null)
+		internal static T IdaEVolta<T>(T dto, IEnumerable<Type> conhecidos = null)
 		{
 			var serializador = new DataContractSerializer(typeof(T), conhecidos ?? Type.EmptyTypes);
 			var fluxo = new MemoryStream();
